@@ -1,6 +1,5 @@
 namespace JalviRio.ZalveRex.StationGenius.Client {
 	using System;
-	using DxUtil = JalviRio.ZalveRex.Logger.DxUtil;
 
 	public enum ConnectionState {
 		Disconnected,

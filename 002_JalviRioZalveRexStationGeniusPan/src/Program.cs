@@ -10,7 +10,6 @@ using Microsoft.Win32;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
 using JalviRio.ZalveRex.StationGenius.Panel.Forms;
-using FlexLib;
 using JalviRio.ZalveRex.StationGenius.Panel.Classes;
 using JalviRio.ZalveRex.StationGenius.Panel.Bars;
 using System.Threading;
@@ -96,7 +95,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel
 
         #region Device    
 
-        private static void InitializeDevice()
+        internal static void InitializeDevice()
         {
             // The stored value must be a DWORD, or the cast throws. Any type other than TCP,
             // including a missing value, uses USB.
@@ -305,11 +304,11 @@ namespace JalviRio.ZalveRex.StationGenius.Panel
                 // The unit follows the radio only when Flex is active, the unit is connected and
                 // its band source is Radio. The sender carries the band, and a band equal to the
                 // current one is not sent again.
-                if (Flex.Active && Device.State == ConnectionState.Connected && Device.Status.BandSource == BandSource.Radio)
+                if (Flex.Active && Device.State == ConnectionState.Connected && Device.Status.BandSource == BandSource.Manual)
                 {
                     var clBand = (Bands)ss;
                     if (!Device.Status.Band.Equals(clBand))
-                        Device.ChangeBand(BandSource.Radio, clBand);
+                        Device.ChangeBand(BandSource.Manual, clBand);
                 }
             };
         }

@@ -40,22 +40,22 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Classes {
         public bool Available { get { return (SerialNumber ?? "") != ""; } }
         /// <summary>
         /// Bounds are exclusive and the ranges do not overlap, so at most one matches. For example,
-        /// 14.074 gives _20M, while 2.2 or 0 gives Other.
+        /// 14.074 gives Band_20m, while 2.2 or 0 gives Band_None.
         /// </summary>
         void DetectBand() {
-            Bands newBand = Bands.None;
-            if(frequency > 1.6 && frequency < 2.2) newBand = Bands._160M;
-            if(frequency > 3.3 && frequency < 4.0) newBand = Bands._80M;
-            if(frequency > 5.0 && frequency < 6.0) newBand = Bands._60M;
-            if(frequency > 6.8 && frequency < 7.4) newBand = Bands._40M;
-            if(frequency > 9.9 && frequency < 10.35) newBand = Bands._30M;
-            if(frequency > 13.8 && frequency < 14.55) newBand = Bands._20M;
-            if(frequency > 17.868 && frequency < 18.368) newBand = Bands._17M;
-            if(frequency > 20.8 && frequency < 21.65) newBand = Bands._15M;
-            if(frequency > 24.69 && frequency < 25.19) newBand = Bands._12M;
-            if(frequency > 27.8 && frequency < 29.9) newBand = Bands._10M;
-            if(frequency > 49.8 && frequency < 52.2) newBand = Bands._6M;
-            if(newBand == Bands.None) newBand = Bands.Other;
+            Bands newBand = Bands.Undefined;
+            if(frequency > 1.6 && frequency < 2.2) newBand = Bands.Band_160m;
+            if(frequency > 3.3 && frequency < 4.0) newBand = Bands.Band_80m;
+            if(frequency > 5.0 && frequency < 6.0) newBand = Bands.Band_60m;
+            if(frequency > 6.8 && frequency < 7.4) newBand = Bands.Band_40m;
+            if(frequency > 9.9 && frequency < 10.35) newBand = Bands.Band_30m;
+            if(frequency > 13.8 && frequency < 14.55) newBand = Bands.Band_20m;
+            if(frequency > 17.868 && frequency < 18.368) newBand = Bands.Band_17m;
+            if(frequency > 20.8 && frequency < 21.65) newBand = Bands.Band_15m;
+            if(frequency > 24.69 && frequency < 25.19) newBand = Bands.Band_12m;
+            if(frequency > 27.8 && frequency < 29.9) newBand = Bands.Band_10m;
+            if(frequency > 49.8 && frequency < 52.2) newBand = Bands.Band_6m;
+            if(newBand == Bands.Undefined) newBand = Bands.Band_None;
             // Raised on every assignment, even when the band is unchanged. The band is passed as
             // the sender, with null args.
             if(OnBandChanged != null) OnBandChanged(newBand, null);
@@ -99,7 +99,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Classes {
             // always detached.
             Disconnect(info.SerialNumber != Info.SerialNumber || forceD);
             Info = info;
-            // Raises a band change with Other before reconnecting, so listeners drop the old band.
+            // Raises a band change with Band_None before reconnecting, so listeners drop the old band.
             Info.Frequency = 0;
             Connect();
         }

@@ -275,10 +275,10 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Classes
       item = new ToolStripMenuItem("Automatic - CAT");
       item.Image = Resources.logo_signature.ToBitmap();
       item.Enabled = Program.Device.State == ConnectionState.Connected;
-      item.Checked = item.Enabled && Program.Device.Status.BandSource == BandSource.Commander;
+      item.Checked = item.Enabled && Program.Device.Status.BandSource == BandSource.CAT;
       item.Click += (ss, ee) =>
       {
-        Program.Device.ChangeBand(BandSource.Commander);
+        Program.Device.ChangeBand(BandSource.CAT);
       };
 
       MenuBandChange.DropDownItems.Add(item);
@@ -299,7 +299,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Classes
       item.Enabled = true;
       // Unlike the other automatic sources, this item stays enabled without a device connection,
       // because it can also open the Flex setup dialog.
-      item.Checked = Program.Flex.Available && Program.Flex.Active && Program.FlexConnector != null && Program.FlexConnector.RadioConnected && Program.Device.Status.BandSource == BandSource.Flex;
+      item.Checked = Program.Flex.Available && Program.Flex.Active && Program.FlexConnector != null && Program.FlexConnector.RadioConnected && Program.Device.Status.BandSource == BandSource.Manual;
       item.Click += (ss, ee) =>
       {
         // The first click with no radio configured only runs setup; a later click activates the
@@ -313,7 +313,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Classes
             Program.InitializeFlex();
           }
         }
-        else if (!Program.Flex.Active || Program.Device.Status.BandSource != BandSource.Flex)
+        else if (!Program.Flex.Active || Program.Device.Status.BandSource != BandSource.Manual)
         {
           Program.Flex.Active = true;
 
@@ -331,8 +331,8 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Classes
 
           // The band source is switched only when it is not already Flex, and the device's current
           // band is passed along.
-          if (Program.Device.Status.BandSource != BandSource.Flex)
-            Program.Device.ChangeBand(BandSource.Flex, Program.Device.Status.Band);
+          if (Program.Device.Status.BandSource != BandSource.Manual)
+            Program.Device.ChangeBand(BandSource.Manual, Program.Device.Status.Band);
         }
       };
 
@@ -341,8 +341,8 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Classes
       MenuBandChange.DropDownItems.Add(new ToolStripSeparator());
 
       item = new ToolStripMenuItem("None");
-      item.Tag = Bands.None;
-      item.Checked = Bands.None == Program.Device.Status.Band;
+      item.Tag = Bands.Band_None;
+      item.Checked = Bands.Band_None == Program.Device.Status.Band;
       item.Click += (ss, ee) =>
       {
         // Despite its name, confirm is true when the user declined, and in that case nothing
@@ -351,7 +351,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Classes
 
         // Confirmation is skipped only when the source is Flex and Flex is inactive, meaning
         // manual selection is already in effect.
-        if (Program.Device.Status.BandSource != BandSource.Flex || (Program.Device.Status.BandSource == BandSource.Flex && Program.Flex.Active))
+        if (Program.Device.Status.BandSource != BandSource.Manual || (Program.Device.Status.BandSource == BandSource.Manual && Program.Flex.Active))
           confirm = MessageBox.Show("Confirm switching to manual band selection?", "Band selection", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No;
 
         if (!confirm)
@@ -362,7 +362,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Classes
 
           // Manual selection is sent as the Flex source with Flex deactivated, and the chosen band
           // is passed explicitly.
-          Program.Device.ChangeBand(BandSource.Flex, Bands.None);
+          Program.Device.ChangeBand(BandSource.Manual, Bands.Band_None);
         }
       };
 
@@ -388,7 +388,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Classes
 
           // Unlike the "None" item, a non-Flex source asks for confirmation only while the device
           // is connected.
-          if ((Program.Device.State == ConnectionState.Connected && Program.Device.Status.BandSource != BandSource.Flex) || (Program.Device.Status.BandSource == BandSource.Flex && Program.Flex.Active))
+          if ((Program.Device.State == ConnectionState.Connected && Program.Device.Status.BandSource != BandSource.Manual) || (Program.Device.Status.BandSource == BandSource.Manual && Program.Flex.Active))
             confirm = MessageBox.Show("Confirm switching to manual band selection?", "Band selection", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No;
 
           if (!confirm)
@@ -397,7 +397,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Classes
             Program.Flex.Update();
             Program.InitializeFlex();
 
-            Program.Device.ChangeBand(BandSource.Flex, band.Key);
+            Program.Device.ChangeBand(BandSource.Manual, band.Key);
           }
         };
 

@@ -7,7 +7,7 @@ using DevExpress.Utils;
 
 using JalviRio.ZalveRex.StationGenius.Panel.Forms;
 using JalviRio.ZalveRex.StationGenius.Client;
-using JalviRio.ZalveRex.StationGenius.Client.Configuration;
+using static JalviRio.ZalveRex.StationGenius.Client.Configuration;
 
 namespace JalviRio.ZalveRex.StationGenius.Panel.Controls
 {

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using JalviRio.ZalveRex.StationGenius.Client.Configuration;
+using static JalviRio.ZalveRex.StationGenius.Client.Configuration;
 using DevExpress.XtraEditors.Controls;
 using JalviRio.ZalveRex.StationGenius.Panel.Controls;
 using JalviRio.ZalveRex.StationGenius.Client;

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using JalviRio.ZalveRex.StationGenius.Client.Configuration;
+using static JalviRio.ZalveRex.StationGenius.Client.Configuration;
 using JalviRio.ZalveRex.StationGenius.Client;
 using JalviRio.ZalveRex.StationGenius.Panel.Controls;
 using JalviRio.ZalveRex.StationGenius.Panel.Properties;

@@ -1,0 +1,305 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using JalviRio.ZalveRex.StationGenius.Client;
+using static JalviRio.ZalveRex.StationGenius.Client.Configuration;
+using JalviRio.ZalveRex.StationGenius.Panel.Classes;
+using JalviRio.ZalveRex.StationGenius.Panel.Controls;
+using JalviRio.ZalveRex.StationGenius.Panel.Properties;
+
+namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
+{
+    /// <summary>
+    /// The configuration editor: one setPage per set, a preview of the selected group, and the
+    /// transfer of the configuration to and from the unit.
+    /// </summary>
+    public partial class dxpMain : XtraForm
+    {
+        /// <summary>
+        /// The open editor, set by the tray menu and cleared when the editor closes.
+        /// </summary>
+        public static dxpMain Main { get; set; }
+
+        public Configuration Configuration { get { return Program.Configuration; } }
+        public dxpAntennas Preview { get; private set; }
+
+        public dxpMain()
+        {
+            InitializeComponent();
+            Icon = Resources.logo_signature;
+            Preview = new dxpAntennas(true);
+        }
+
+        private void dxpMain_Load(object sender, EventArgs e)
+        {
+            // The antenna windows and bars are shown again by Program once the editor closes.
+            if (Program.Windows != null)
+                foreach (var window in Program.Windows) window.Hide();
+            if (Program.InfoBar != null) Program.InfoBar.Hide();
+            if (Program.TXBar != null) Program.TXBar.Hide();
+            if (Program.StationsBar != null) Program.StationsBar.Hide();
+
+            BuildPages();
+        }
+
+        #region pages
+
+        private void BuildPages()
+        {
+            Preview.Hide();
+            foreach (var page in tabSets.TabPages.OfType<setPage>().ToList())
+            {
+                tabSets.TabPages.Remove(page);
+                page.Dispose();
+            }
+
+            foreach (var set in Configuration.Sets) AddPage(set);
+            ActivatePage(tabSets.SelectedTabPage as setPage);
+        }
+
+        private setPage AddPage(Set set)
+        {
+            var page = new setPage(set);
+            page.SelectedGroupChanged += page_SelectedGroupChanged;
+            tabSets.TabPages.Add(page);
+            return page;
+        }
+
+        /// <summary>
+        /// A page is initialized when first selected; then its selected group is announced.
+        /// </summary>
+        private void ActivatePage(setPage page)
+        {
+            if (page == null)
+            {
+                Preview.Hide();
+                return;
+            }
+
+            if (!page.Initialized)
+            {
+                page.Initialize();
+                page.Initialized = true;
+            }
+            page.SelectGroup(page.SelectedGroup);
+        }
+
+        private void tabSets_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
+        {
+            ActivatePage(e.Page as setPage);
+        }
+
+        private void page_SelectedGroupChanged(object sender, setPage.GroupChangeArgs args)
+        {
+            if (args.Group == null)
+            {
+                Preview.Hide();
+                return;
+            }
+
+            Preview.UpdatePreview(args.Set, args.Group, args.Group.Antenna.Antennas);
+            Preview.SetPosition(this);
+        }
+
+        private void dxpMain_Move(object sender, EventArgs e)
+        {
+            Preview.SetPosition(this);
+        }
+
+        private void btnAddSet_Click(object sender, EventArgs e)
+        {
+            var set = new Set() { Name = "Set " + (Configuration.Sets.Count + 1) };
+            Configuration.Sets.Add(set);
+            var page = AddPage(set);
+            tabSets.SelectedTabPage = page;
+            ActivatePage(page);
+        }
+
+        private void btnRemoveSet_Click(object sender, EventArgs e)
+        {
+            var page = tabSets.SelectedTabPage as setPage;
+            if (page == null) return;
+            if (MessageBox.Show("Remove the set " + page.Set.Name + " with all its groups?", "Remove set", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+
+            Configuration.Sets.Remove(page.Set);
+            tabSets.TabPages.Remove(page);
+            page.Dispose();
+            ActivatePage(tabSets.SelectedTabPage as setPage);
+        }
+
+        #endregion
+
+        #region unit
+
+        /// <summary>
+        /// Tells the user when the unit is not connected.
+        /// </summary>
+        private bool IsConnected()
+        {
+            if (Program.Device != null && Program.Device.State == ConnectionState.Connected) return true;
+
+            MessageBox.Show("The unit is not connected.", "Station Genius", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return false;
+        }
+
+        /// <summary>
+        /// Sends the configuration to the unit. A failure is shown to the user.
+        /// </summary>
+        internal bool Upload()
+        {
+            if (!IsConnected()) return false;
+            try
+            {
+                Program.Device.UploadXML(Configuration);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Upload", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Replaces the program's configuration with the unit's and rebuilds the pages.
+        /// </summary>
+        internal bool Download()
+        {
+            if (!IsConnected()) return false;
+            Configuration configuration;
+            try
+            {
+                configuration = Program.Device.DownloadXML();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Download", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+
+            if (configuration == null)
+            {
+                MessageBox.Show("The unit holds no configuration.", "Download", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return false;
+            }
+
+            // Every antenna is pointed at its group, as the editor expects.
+            foreach (var group in configuration.Sets.SelectMany(it => it.Groups))
+                foreach (var antenna in group.Antenna.GetAntennas()) antenna.Group = group;
+
+            Program.Configuration = configuration;
+            BuildPages();
+            return true;
+        }
+
+        private void btnUpload_Click(object sender, EventArgs e)
+        {
+            Validate();
+            if (Upload())
+                MessageBox.Show("The configuration was uploaded to the unit.", "Upload", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        private void btnDownload_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show("Replace your configuration with the one held by the unit?", "Download", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                Download();
+        }
+
+        #endregion
+
+        #region report
+
+        private static readonly string[] TemplateNames = { "Blue", "Silver", "Yellow", "Green", "WinTest" };
+        private static readonly string[] HeaderNames = { "top", "bottom", "left", "right" };
+
+        /// <summary>
+        /// A text listing of every set, group and antenna.
+        /// </summary>
+        internal string Report()
+        {
+            var sb = new StringBuilder();
+            sb.AppendLine("Station Genius configuration");
+            foreach (var set in Configuration.Sets)
+            {
+                sb.AppendLine();
+                sb.AppendFormat("Set: {0}{1}, size {2}, header {3}, {4}", set.Name, set.Active ? "" : " (inactive)", set.Size,
+                    set.Header >= 0 && set.Header < HeaderNames.Length ? HeaderNames[set.Header] : "" + set.Header, set.Orientation == 1 ? "horizontal" : "vertical").AppendLine();
+                foreach (var group in set.Groups)
+                {
+                    sb.AppendFormat("  Group: {0} (colour {1})", group.BandNames, group.Template >= 0 && group.Template < TemplateNames.Length ? TemplateNames[group.Template] : "" + group.Template).AppendLine();
+                    ReportAntennas(sb, group.Antenna, "    ");
+                }
+            }
+            return sb.ToString();
+        }
+
+        private static void ReportAntennas(StringBuilder sb, Antenna parent, string indent)
+        {
+            foreach (var a in parent.Antennas)
+            {
+                sb.AppendFormat("{0}Antenna: {1}{2}", indent, a.Name, a.Active ? "" : " (inactive)").AppendLine();
+                sb.AppendFormat("{0}  Keys: KYB {1}, PC {2}", indent, dxpSetKey.ParseKey((Keys)a.CmdSelect, Keys.None) ?? "-",
+                    dxpSetKey.ParseKey((Keys)a.CmdWinKey, (Keys)a.CmdWinMod) ?? "-").AppendLine();
+                sb.AppendFormat("{0}  LEDs: M {1}, X {2}, Y {3}", indent, a.GetLed('M'), a.GetLed('X'), a.GetLed('Y')).AppendLine();
+                sb.AppendFormat("{0}  Outputs: local {1}; remote {2}", indent, ReportOutputs(a.Outputs, false), ReportOutputs(a.Outputs, true)).AppendLine();
+                if (a.ExclusiveFlag > 0) sb.AppendFormat("{0}  Exclusive: {1}", indent, a.ExclusiveFlag).AppendLine();
+                if (a.Split != null)
+                    sb.AppendFormat("{0}  Split: {1}{2}{3} local {4}; remote {5}", indent, a.Split.SplitM ? "M " : "", a.Split.SplitX ? "X " : "", a.Split.SplitY ? "Y " : "",
+                        ReportOutputs(a.Split.Outputs, false), ReportOutputs(a.Split.Outputs, true)).AppendLine();
+                if (a.Antennas.Any())
+                {
+                    sb.AppendFormat("{0}  Subgroup:", indent).AppendLine();
+                    ReportAntennas(sb, a, indent + "    ");
+                }
+            }
+        }
+
+        private static string ReportOutputs(OutputSignal outputs, bool remote)
+        {
+            var used = Enumerable.Range(0, OutputSignal.Count).Select(i => new { Position = i + 1, State = (outputItem.OutputState)(remote ? outputs.GetRemote(i) : outputs.GetLocal(i)) })
+                .Where(it => it.State != outputItem.OutputState.None).Select(it => it.Position + " " + it.State.ToString().ToLower()).ToArray();
+            return used.Any() ? string.Join(", ", used) : "-";
+        }
+
+        private void btnReport_Click(object sender, EventArgs e)
+        {
+            Validate();
+            NotepadHelper.ShowMessage(Report(), "Station Genius configuration");
+        }
+
+        #endregion
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void dxpMain_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            Validate();
+            ValidateChildren();
+        }
+
+        private void dxpMain_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            try
+            {
+                if (!string.IsNullOrEmpty(Program.ConfigFile)) Configuration.Save(Program.ConfigFile);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Save", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+
+            // The unit is checked again against the saved configuration.
+            Program.ConfigCheck = null;
+            Main = null;
+            Preview.Hide();
+            Preview.Close();
+            Program.RefreshWindows();
+        }
+    }
+}

@@ -1,0 +1,36 @@
+// Stand-in for DevExpress (no DevExpress package is served): own code deriving from plain System.Windows.Forms controls.
+using System;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraTab
+{
+    public class TabPageChangedEventArgs : EventArgs
+    {
+        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
+        public XtraTabPage PrevPage { get; private set; }
+        public XtraTabPage Page { get; private set; }
+    }
+    public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
+
+    public class XtraTabPage : TabPage
+    {
+        /// <summary>The owning tab control, or null while the page is not in one.</summary>
+        public XtraTabControl TabControl { get { return base.Parent as XtraTabControl; } }
+    }
+
+    /// <summary>TabPages (Add/Insert/Remove) is the TabControl's; SelectedPageChanged follows SelectedIndexChanged.</summary>
+    public class XtraTabControl : TabControl
+    {
+        XtraTabPage prev;
+        public XtraTabPage SelectedTabPage { get { return SelectedTab as XtraTabPage; } set { SelectedTab = value; } }
+        public event TabPageChangedEventHandler SelectedPageChanged;
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            var page = SelectedTabPage;
+            if (page == prev) return;
+            var old = prev; prev = page;
+            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(old, page));
+        }
+    }
+}

@@ -1,0 +1,115 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using JalviRio.ZalveRex.StationGenius.Client;
+using JalviRio.ZalveRex.StationGenius.Panel;
+using JalviRio.ZalveRex.StationGenius.Panel.Classes;
+using JalviRio.ZalveRex.StationGenius.Panel.Controls;
+using Xunit;
+using static JalviRio.ZalveRex.StationGenius.Client.Configuration;
+
+namespace StationGenius.Panel.Tests
+{
+    [Collection("Panel")]
+    public class PanelTests
+    {
+        readonly PanelFixture panel;
+
+        public PanelTests(PanelFixture fixture)
+        {
+            panel = fixture;
+        }
+
+        static Antenna NewAntenna(Group group, string name, char key)
+        {
+            var antenna = new Antenna { Name = name, CmdSelect = (byte)key, Group = group };
+            group.Antenna.Antennas.Add(antenna);
+            return antenna;
+        }
+
+        static Set NewSet()
+        {
+            var set = new Set { Name = "Station A" };
+            var g20 = new Group { Bands = Bands.Band_20m | Bands.Band_15m };
+            var g40 = new Group { Bands = Bands.Band_40m };
+            set.Groups.Add(g20);
+            set.Groups.Add(g40);
+            NewAntenna(g20, "Yagi", 'A');
+            var dipole = NewAntenna(g20, "Dipole", 'B');
+            NewAntenna(g20, "Vertical", 'C');
+            // Two valid subgroup antennas and an invalid one (no key) under the dipole.
+            dipole.Antennas.Add(new Antenna { Name = "North", CmdSelect = (byte)'D', Group = g20 });
+            dipole.Antennas.Add(new Antenna { Name = "South", CmdSelect = (byte)'E', Group = g20 });
+            dipole.Antennas.Add(new Antenna { Name = "Unset", Group = g20 });
+            NewAntenna(g40, "Loop", 'F');
+            return set;
+        }
+
+        static antennaFormItem[] Buttons(Form window)
+        {
+            return window.Controls.Cast<Control>().SelectMany(it => it.Controls.Cast<Control>()).SelectMany(it => it.Controls.OfType<antennaFormItem>()).ToArray();
+        }
+
+        [Fact]
+        public void WindowsFollowTheBandAndButtonsSelectAntennas()
+        {
+            panel.Invoke(() =>
+            {
+                Program.Configuration.Sets.Clear();
+                Program.Configuration.Sets.Add(NewSet());
+                Program.Device.ChangeBand(BandSource.Manual, Bands.Band_20m);
+                Program.Device.Update();
+                Program.RefreshWindows();
+            });
+
+            // The 20m group's window and one more for the dipole's subgroup.
+            Assert.Equal(2, Program.Windows.Count);
+            var buttons = panel.Invoke(() => Buttons(Program.Windows[0]));
+            Assert.Equal(new[] { "Yagi", "Dipole", "Vertical" }, buttons.Select(it => it.label.Text));
+            Assert.Equal(new[] { "North", "South" }, panel.Invoke(() => Buttons(Program.Windows[1]).Select(it => it.label.Text).ToArray()));
+
+            // A click sends the key to the unit, and the next status update marks the button.
+            panel.Invoke(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(buttons[1].label, new object[] { EventArgs.Empty }));
+            panel.WaitFor(() => buttons[1].Selected && !buttons[0].Selected);
+            Assert.Equal((byte)'B', Program.Device.Status.Antenna);
+
+            // A band change at the unit's input, under an automatic source, rebuilds the windows.
+            panel.Invoke(() => Program.Device.ChangeBand(BandSource.BCD));
+            panel.Unit.Apply("band 40m");
+            panel.WaitFor(() => Program.Windows.Count == 1 && Buttons(Program.Windows[0]).Single().Antenna.Name == "Loop");
+        }
+
+        [Fact]
+        public void BandMenuListsManualBandsFromTheLongestAndSwitchesSource()
+        {
+            var menu = panel.Invoke(() =>
+            {
+                typeof(JalviRio.ZalveRex.StationGenius.Panel.Classes.NotifyIcon).GetMethod("RefreshMenuItems", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Program.NotifyIcon, null);
+                return Program.NotifyIcon.Icon.ContextMenuStrip.Items.OfType<ToolStripMenuItem>().Single(it => it.Text == "&Change Band");
+            });
+            var items = menu.DropDownItems.Cast<ToolStripItem>().Select(it => it.Text).ToList();
+            Assert.Equal(new[] { "160m", "80m", "60m", "40m", "30m", "20m", "17m", "15m", "12m", "10m", "6m" }, items.Skip(items.IndexOf("None") + 2));
+
+            panel.Invoke(() => menu.DropDownItems.Cast<ToolStripItem>().Single(it => it.Text == "Automatic - CAT").PerformClick());
+            panel.WaitFor(() => Program.Device.Status.BandSource == BandSource.CAT);
+        }
+
+        [Fact]
+        public void FlexBandDetectorTakesTheInsideOfABandOnly()
+        {
+            var info = new FlexRadioInfo();
+            Bands band = Bands.Undefined;
+            info.OnBandChanged += (ss, ee) => band = (Bands)ss;
+
+            info.Frequency = 14.074;
+            Assert.Equal(Bands.Band_20m, band);
+            info.Frequency = 13.8;
+            Assert.Equal(Bands.Band_None, band);
+            info.Frequency = 14.55;
+            Assert.Equal(Bands.Band_None, band);
+            info.Frequency = 5.3;
+            Assert.Equal(Bands.Band_60m, band);
+        }
+    }
+}
