@@ -82,22 +82,24 @@ namespace StationGenius.Panel.Tests
         }
 
         /// <summary>
-        /// Runs action; each modal window it opens goes, in turn, to the next of drive, which closes it.
+        /// Runs action; each modal window it opens goes, in turn, to the next of drive, which closes
+        /// it. Windows open before (e.g. the unit's mismatch message) are left alone.
         /// </summary>
         static void Dialogs(Action action, params Action<Form>[] drive)
         {
-            var seen = new List<Form>();
+            var seen = Application.OpenForms.Cast<Form>().ToList();
+            int before = seen.Count;
             EventHandler idle = (s, e) =>
             {
                 var form = Application.OpenForms.Cast<Form>().LastOrDefault(it => it.Modal && it.Visible && !seen.Contains(it));
-                if (form == null || seen.Count == drive.Length) return;
+                if (form == null || seen.Count - before == drive.Length) return;
                 seen.Add(form);
-                drive[seen.Count - 1](form);
+                drive[seen.Count - before - 1](form);
             };
             Application.Idle += idle;
             try { action(); }
             finally { Application.Idle -= idle; }
-            Assert.Equal(drive.Length, seen.Count);
+            Assert.Equal(drive.Length, seen.Count - before);
         }
 
         static void Close(Form form, DialogResult result)

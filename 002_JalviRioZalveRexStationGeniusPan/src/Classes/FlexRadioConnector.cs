@@ -99,6 +99,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Classes {
             // always detached.
             Disconnect(info.SerialNumber != Info.SerialNumber || forceD);
             Info = info;
+            SerialNumber = info.SerialNumber;
             // Raises a band change with Band_None before reconnecting, so listeners drop the old band.
             Info.Frequency = 0;
             Connect();
@@ -119,7 +120,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Classes {
 
         void API_RadioAdded(Radio radio) {
             if (OnRadioListChanged != null) OnRadioListChanged(radio, new EventArgs());
-            if(!((Radio != null && Radio.Connected) || !RadioList.Any(it => it.Serial == SerialNumber))) return;
+            if((Radio != null && Radio.Connected) || !RadioList.Any(it => it.Serial == SerialNumber)) return;
             Radio = RadioList.FirstOrDefault(it => it.Serial == SerialNumber);
             if(!Radio.Connected) if(!Radio.Connect()) { Radio = null; return; }
             Radio.PropertyChanged += Radio_PropertyChanged;

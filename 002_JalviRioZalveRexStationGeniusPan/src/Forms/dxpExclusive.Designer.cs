@@ -2,19 +2,12 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
 {
     partial class dxpExclusive
     {
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraEditors.LabelControl lblFlag;
         private DevExpress.XtraEditors.SpinEdit spnFlag;
         private DevExpress.XtraEditors.SimpleButton btnOK;
         private DevExpress.XtraEditors.SimpleButton btnCancel;
 
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -26,29 +19,16 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
 
         #region Windows Form Designer generated code
 
-        /// <summary>
-        /// Required method for Designer support - do not modify
-        /// the contents of this method with the code editor.
-        /// </summary>
         private void InitializeComponent()
         {
             this.lblFlag = new DevExpress.XtraEditors.LabelControl();
             this.spnFlag = new DevExpress.XtraEditors.SpinEdit();
             this.btnOK = new DevExpress.XtraEditors.SimpleButton();
             this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
-            ((System.ComponentModel.ISupportInitialize)(this.spnFlag.Properties)).BeginInit();
             this.SuspendLayout();
-            // 
-            // lblFlag
-            // 
             this.lblFlag.Location = new System.Drawing.Point(12, 15);
             this.lblFlag.Name = "lblFlag";
-            this.lblFlag.Size = new System.Drawing.Size(100, 13);
-            this.lblFlag.TabIndex = 0;
             this.lblFlag.Text = "Flag (0 = none)";
-            // 
-            // spnFlag
-            // 
             this.spnFlag.EditValue = 0;
             this.spnFlag.Location = new System.Drawing.Point(118, 12);
             this.spnFlag.Name = "spnFlag";
@@ -57,28 +37,16 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
             this.spnFlag.Properties.MaxValue = 8;
             this.spnFlag.Properties.Increment = 1;
             this.spnFlag.Size = new System.Drawing.Size(50, 20);
-            this.spnFlag.TabIndex = 1;
-            // 
-            // btnOK
-            // 
             this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOK.Location = new System.Drawing.Point(12, 44);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 25);
-            this.btnOK.TabIndex = 2;
             this.btnOK.Text = "OK";
-            // 
-            // btnCancel
-            // 
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnCancel.Location = new System.Drawing.Point(93, 44);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 25);
-            this.btnCancel.TabIndex = 3;
             this.btnCancel.Text = "Cancel";
-            // 
-            // dxpExclusive
-            // 
             this.AcceptButton = this.btnOK;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -94,7 +62,6 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
             this.Name = "dxpExclusive";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Exclusive flag";
-            ((System.ComponentModel.ISupportInitialize)(this.spnFlag.Properties)).EndInit();
             this.ResumeLayout(false);
 
         }

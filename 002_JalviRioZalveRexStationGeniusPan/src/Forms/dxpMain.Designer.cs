@@ -2,15 +2,8 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
 {
     partial class dxpMain
     {
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -22,10 +15,6 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
 
         #region Windows Form Designer generated code
 
-        /// <summary>
-        /// Required method for Designer support - do not modify
-        /// the contents of this method with the code editor.
-        /// </summary>
         private void InitializeComponent()
         {
             this.pnlTools = new System.Windows.Forms.Panel();
@@ -38,9 +27,6 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
             this.tabSets = new DevExpress.XtraTab.XtraTabControl();
             this.pnlTools.SuspendLayout();
             this.SuspendLayout();
-            // 
-            // pnlTools
-            // 
             this.pnlTools.Controls.Add(this.btnAddSet);
             this.pnlTools.Controls.Add(this.btnRemoveSet);
             this.pnlTools.Controls.Add(this.btnUpload);
@@ -51,85 +37,53 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
             this.pnlTools.Location = new System.Drawing.Point(0, 0);
             this.pnlTools.Name = "pnlTools";
             this.pnlTools.Size = new System.Drawing.Size(844, 34);
-            this.pnlTools.TabIndex = 0;
-            // 
-            // btnAddSet
-            // 
             this.btnAddSet.AllowFocus = false;
             this.btnAddSet.Image = global::JalviRio.ZalveRex.StationGenius.Panel.Properties.Resources.icon_new;
             this.btnAddSet.Location = new System.Drawing.Point(4, 4);
             this.btnAddSet.Name = "btnAddSet";
             this.btnAddSet.Size = new System.Drawing.Size(110, 26);
-            this.btnAddSet.TabIndex = 0;
             this.btnAddSet.Text = "New set";
             this.btnAddSet.Click += new System.EventHandler(this.btnAddSet_Click);
-            // 
-            // btnRemoveSet
-            // 
             this.btnRemoveSet.AllowFocus = false;
             this.btnRemoveSet.Image = global::JalviRio.ZalveRex.StationGenius.Panel.Properties.Resources.icon_delete;
             this.btnRemoveSet.Location = new System.Drawing.Point(118, 4);
             this.btnRemoveSet.Name = "btnRemoveSet";
             this.btnRemoveSet.Size = new System.Drawing.Size(110, 26);
-            this.btnRemoveSet.TabIndex = 1;
             this.btnRemoveSet.Text = "Delete set";
             this.btnRemoveSet.Click += new System.EventHandler(this.btnRemoveSet_Click);
-            // 
-            // btnUpload
-            // 
             this.btnUpload.AllowFocus = false;
             this.btnUpload.Image = global::JalviRio.ZalveRex.StationGenius.Panel.Properties.Resources.icon_upload;
             this.btnUpload.Location = new System.Drawing.Point(252, 4);
             this.btnUpload.Name = "btnUpload";
             this.btnUpload.Size = new System.Drawing.Size(100, 26);
-            this.btnUpload.TabIndex = 2;
             this.btnUpload.Text = "Upload";
             this.btnUpload.Click += new System.EventHandler(this.btnUpload_Click);
-            // 
-            // btnDownload
-            // 
             this.btnDownload.AllowFocus = false;
             this.btnDownload.Image = global::JalviRio.ZalveRex.StationGenius.Panel.Properties.Resources.icon_download;
             this.btnDownload.Location = new System.Drawing.Point(356, 4);
             this.btnDownload.Name = "btnDownload";
             this.btnDownload.Size = new System.Drawing.Size(100, 26);
-            this.btnDownload.TabIndex = 3;
             this.btnDownload.Text = "Download";
             this.btnDownload.Click += new System.EventHandler(this.btnDownload_Click);
-            // 
-            // btnReport
-            // 
             this.btnReport.AllowFocus = false;
             this.btnReport.Image = global::JalviRio.ZalveRex.StationGenius.Panel.Properties.Resources.icon_report;
             this.btnReport.Location = new System.Drawing.Point(480, 4);
             this.btnReport.Name = "btnReport";
             this.btnReport.Size = new System.Drawing.Size(100, 26);
-            this.btnReport.TabIndex = 4;
             this.btnReport.Text = "Report";
             this.btnReport.Click += new System.EventHandler(this.btnReport_Click);
-            // 
-            // btnSave
-            // 
             this.btnSave.AllowFocus = false;
             this.btnSave.Image = global::JalviRio.ZalveRex.StationGenius.Panel.Properties.Resources.icon_save;
             this.btnSave.Location = new System.Drawing.Point(584, 4);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(110, 26);
-            this.btnSave.TabIndex = 5;
             this.btnSave.Text = "Save && close";
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
-            // 
-            // tabSets
-            // 
             this.tabSets.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabSets.Location = new System.Drawing.Point(0, 34);
             this.tabSets.Name = "tabSets";
             this.tabSets.Size = new System.Drawing.Size(844, 527);
-            this.tabSets.TabIndex = 1;
             this.tabSets.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(this.tabSets_SelectedPageChanged);
-            // 
-            // dxpMain
-            // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(844, 561);

@@ -17,9 +17,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
     /// </summary>
     public partial class dxpMain : XtraForm
     {
-        /// <summary>
-        /// The open editor, set by the tray menu and cleared when the editor closes.
-        /// </summary>
+        // Set by the tray menu, cleared when the editor closes.
         public static dxpMain Main { get; set; }
 
         public Configuration Configuration { get { return Program.Configuration; } }
@@ -67,9 +65,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
             return page;
         }
 
-        /// <summary>
-        /// A page is initialized when first selected; then its selected group is announced.
-        /// </summary>
+        // A page is initialized when first selected; then its selected group is announced.
         private void ActivatePage(setPage page)
         {
             if (page == null)
@@ -105,7 +101,8 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
 
         private void dxpMain_Move(object sender, EventArgs e)
         {
-            Preview.SetPosition(this);
+            // The designer's layout moves the form before the preview exists.
+            if (Preview != null) Preview.SetPosition(this);
         }
 
         private void btnAddSet_Click(object sender, EventArgs e)
@@ -134,9 +131,6 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
 
         #region unit
 
-        /// <summary>
-        /// Tells the user when the unit is not connected.
-        /// </summary>
         private bool IsConnected()
         {
             if (Program.Device != null && Program.Device.State == ConnectionState.Connected) return true;
@@ -145,9 +139,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
             return false;
         }
 
-        /// <summary>
-        /// Sends the configuration to the unit. A failure is shown to the user.
-        /// </summary>
+        // Upload and Download show a failure to the user and return false.
         internal bool Upload()
         {
             if (!IsConnected()) return false;
@@ -163,9 +155,6 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
             }
         }
 
-        /// <summary>
-        /// Replaces the program's configuration with the unit's and rebuilds the pages.
-        /// </summary>
         internal bool Download()
         {
             if (!IsConnected()) return false;
@@ -185,10 +174,6 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
                 MessageBox.Show("The unit holds no configuration.", "Download", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
             }
-
-            // Every antenna is pointed at its group, as the editor expects.
-            foreach (var group in configuration.Sets.SelectMany(it => it.Groups))
-                foreach (var antenna in group.Antenna.GetAntennas()) antenna.Group = group;
 
             Program.Configuration = configuration;
             BuildPages();
@@ -213,11 +198,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
         #region report
 
         private static readonly string[] TemplateNames = { "Blue", "Silver", "Yellow", "Green", "WinTest" };
-        private static readonly string[] HeaderNames = { "top", "bottom", "left", "right" };
 
-        /// <summary>
-        /// A text listing of every set, group and antenna.
-        /// </summary>
         internal string Report()
         {
             var sb = new StringBuilder();
@@ -225,11 +206,12 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
             foreach (var set in Configuration.Sets)
             {
                 sb.AppendLine();
+                // Header 0..3 reads as the DockStyle the windows use, Top..Right.
                 sb.AppendFormat("Set: {0}{1}, size {2}, header {3}, {4}", set.Name, set.Active ? "" : " (inactive)", set.Size,
-                    set.Header >= 0 && set.Header < HeaderNames.Length ? HeaderNames[set.Header] : "" + set.Header, set.Orientation == 1 ? "horizontal" : "vertical").AppendLine();
+                    (DockStyle)(set.Header + 1), set.Orientation == 1 ? "horizontal" : "vertical").AppendLine();
                 foreach (var group in set.Groups)
                 {
-                    sb.AppendFormat("  Group: {0} (colour {1})", group.BandNames, group.Template >= 0 && group.Template < TemplateNames.Length ? TemplateNames[group.Template] : "" + group.Template).AppendLine();
+                    sb.AppendFormat("  Group: {0} (colour {1})", group.BandNames, TemplateNames.ElementAtOrDefault(group.Template)).AppendLine();
                     ReportAntennas(sb, group.Antenna, "    ");
                 }
             }
@@ -243,7 +225,8 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
                 sb.AppendFormat("{0}Antenna: {1}{2}", indent, a.Name, a.Active ? "" : " (inactive)").AppendLine();
                 sb.AppendFormat("{0}  Keys: KYB {1}, PC {2}", indent, dxpSetKey.ParseKey((Keys)a.CmdSelect, Keys.None) ?? "-",
                     dxpSetKey.ParseKey((Keys)a.CmdWinKey, (Keys)a.CmdWinMod) ?? "-").AppendLine();
-                sb.AppendFormat("{0}  LEDs: M {1}, X {2}, Y {3}", indent, a.GetLed('M'), a.GetLed('X'), a.GetLed('Y')).AppendLine();
+                var leds = "MXY".Where(row => a.GetLed(row) != null).Select(row => row.ToString() + a.GetLed(row)).ToArray();
+                sb.AppendFormat("{0}  LEDs: {1}", indent, leds.Any() ? string.Join(", ", leds) : "-").AppendLine();
                 sb.AppendFormat("{0}  Outputs: local {1}; remote {2}", indent, ReportOutputs(a.Outputs, false), ReportOutputs(a.Outputs, true)).AppendLine();
                 if (a.ExclusiveFlag > 0) sb.AppendFormat("{0}  Exclusive: {1}", indent, a.ExclusiveFlag).AppendLine();
                 if (a.Split != null)
