@@ -148,9 +148,10 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Classes
       items.Add(new ToolStripMenuItem("&About", Resources.logo_signature.ToBitmap(), ShowAboutForm));
       items.Add(new ToolStripMenuItem("&Exit", Resources.ic_action_cancel, (ss, ee) =>
       {
-        // ExitThread also ends the message loop on the current thread.
+        // The context's ExitThread ends the message loop and raises its ThreadExit, which saves
+        // the configuration.
         Application.Exit();
-        Application.ExitThread();
+        Program.App.ExitThread();
       }));
 
       Icon.ContextMenuStrip = new ContextMenuStrip();

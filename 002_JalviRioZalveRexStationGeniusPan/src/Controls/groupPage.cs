@@ -18,6 +18,9 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Controls
             this.Group = group;
 
             this.Panel = new groupPanel(this) { Dock = DockStyle.Fill };
+            // A new page is smaller than the panel; docked into it, the anchored editors would be
+            // squeezed to nothing and keep that. The page takes the panel's size first.
+            this.Size = Panel.Size;
             this.Controls.Add(Panel);
         }
 
