@@ -76,6 +76,13 @@ namespace DevExpress.XtraEditors
         public void BeginInit() { }
         public void EndInit() { Padding = new Padding(2, (AppearanceCaption.Font ?? Font).Height + 6, 2, 2); Invalidate(); }
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Invalidate(); }
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            // Mono centres a child anchored neither Top nor Bottom as if the client area began at 0, so under the
+            // caption it creeps up at every layout; such a child keeps its place from the top instead.
+            foreach (Control c in Controls) if ((c.Anchor & (AnchorStyles.Top | AnchorStyles.Bottom)) == 0) c.Anchor |= AnchorStyles.Top;
+            base.OnLayout(e);
+        }
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

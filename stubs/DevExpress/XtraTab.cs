@@ -24,6 +24,9 @@ namespace DevExpress.XtraTab
         XtraTabPage prev;
         public XtraTabPage SelectedTabPage { get { return SelectedTab as XtraTabPage; } set { SelectedTab = value; } }
         public event TabPageChangedEventHandler SelectedPageChanged;
+        // Mono moves the focus out of a selected page being removed before it moves the selection off that page,
+        // so the control is entered while SelectedIndex still points past its pages; its OnEnter would throw.
+        protected override void OnEnter(EventArgs e) { if (SelectedIndex < TabCount) base.OnEnter(e); }
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);

@@ -19,7 +19,8 @@ namespace Flex.Smoothlake.FlexLib
     ///   radio &lt;serial&gt; &lt;model&gt; &lt;nickname&gt; &lt;callsign&gt;   announces a radio (nickname may hold spaces)
     ///   slice &lt;serial&gt; &lt;index&gt; &lt;MHz&gt;   adds the slice, or sets its Freq if known
     ///   slice &lt;serial&gt; &lt;index&gt; remove   removes the slice
-    /// Events are raised on the listener thread.
+    /// Events are raised on the listener thread. Lines sent before Init are lost (a real radio repeats
+    /// its discovery broadcast), so a radio announced before then is announced again.
     /// </summary>
     public static class API
     {

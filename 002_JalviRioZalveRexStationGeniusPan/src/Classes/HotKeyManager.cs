@@ -37,7 +37,8 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Classes {
 
         private class MessageWindow : NativeWindow {
             public MessageWindow() {
-                CreateHandle(new CreateParams());
+                // Mono's X11 window code throws on a null caption.
+                CreateHandle(new CreateParams() { Caption = "" });
             }
 
             protected override void WndProc(ref Message m) {
