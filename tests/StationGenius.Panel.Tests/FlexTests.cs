@@ -42,7 +42,7 @@ namespace StationGenius.Panel.Tests
         static Radio Find(string serial) { return API.RadioList.FirstOrDefault(r => r.Serial == serial); }
 
         /// <summary>
-        /// Stores the pick as dxpFlex's OK does, reads it back, then activates as the tray menu does.
+        /// Stores the pick as dxpFlex's OK does, then activates it from the tray's band menu.
         /// </summary>
         void Choose(string serial, int slice)
         {
@@ -50,11 +50,7 @@ namespace StationGenius.Panel.Tests
             {
                 new FlexRadioInfo { SerialNumber = serial, Slice = slice }.Update();
                 Program.InitializeFlex();
-                Program.Flex.Active = true;
-                if (Program.FlexConnector != null) Program.FlexConnector.ResetInfo(Program.Flex, true);
-                else { Program.FlexConnector = new FlexRadioConnector(Program.Flex); Program.FlexConnector.Connect(); }
-                Program.Flex.Update();
-                if (Program.Device.Status.BandSource != BandSource.Manual) Program.Device.ChangeBand(BandSource.Manual, Program.Device.Status.Band);
+                f.BandMenu().DropDownItems.Cast<System.Windows.Forms.ToolStripItem>().Single(it => it.Text == "Automatic - FlexRadio").PerformClick();
             });
             f.WaitFor(() => Program.Device.Status.BandSource == BandSource.Manual);
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using JalviRio.ZalveRex.StationGenius.Client;
@@ -76,6 +77,15 @@ namespace StationGenius.Panel.Tests
                 Assert.True(DateTime.Now < end, "timed out");
                 Thread.Sleep(50);
             }
+        }
+
+        /// <summary>
+        /// The tray's Change Band menu, rebuilt as its Opening does; call on the UI thread.
+        /// </summary>
+        public ToolStripMenuItem BandMenu()
+        {
+            typeof(JalviRio.ZalveRex.StationGenius.Panel.Classes.NotifyIcon).GetMethod("RefreshMenuItems", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Program.NotifyIcon, null);
+            return Program.NotifyIcon.Icon.ContextMenuStrip.Items.OfType<ToolStripMenuItem>().Single(it => it.Text == "&Change Band");
         }
 
         public void Dispose()

@@ -83,11 +83,7 @@ namespace StationGenius.Panel.Tests
         [Fact]
         public void BandMenuListsManualBandsFromTheLongestAndSwitchesSource()
         {
-            var menu = panel.Invoke(() =>
-            {
-                typeof(JalviRio.ZalveRex.StationGenius.Panel.Classes.NotifyIcon).GetMethod("RefreshMenuItems", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Program.NotifyIcon, null);
-                return Program.NotifyIcon.Icon.ContextMenuStrip.Items.OfType<ToolStripMenuItem>().Single(it => it.Text == "&Change Band");
-            });
+            var menu = panel.Invoke(() => panel.BandMenu());
             var items = menu.DropDownItems.Cast<ToolStripItem>().Select(it => it.Text).ToList();
             Assert.Equal(new[] { "160m", "80m", "60m", "40m", "30m", "20m", "17m", "15m", "12m", "10m", "6m" }, items.Skip(items.IndexOf("None") + 2));
 
