@@ -51,6 +51,14 @@ namespace JalviRio.ZalveRex.StationGenius.Client
             return GetAntennas().Where(it => it.Split != null).ToList();
         }
 
+        /// <summary>
+        /// The band's XmlEnum name, e.g. "20m".
+        /// </summary>
+        public static string BandName(Bands band)
+        {
+            return ((XmlEnumAttribute)typeof(Bands).GetMember(band.ToString())[0].GetCustomAttributes(typeof(XmlEnumAttribute), false)[0]).Name;
+        }
+
         public class Set
         {
             public string Name { get; set; }
@@ -82,8 +90,7 @@ namespace JalviRio.ZalveRex.StationGenius.Client
                 get
                 {
                     return string.Join(", ", Enum.GetValues(typeof(Bands)).Cast<Bands>()
-                        .Where(it => it != Bands.Undefined && Bands.HasFlag(it))
-                        .Select(it => ((XmlEnumAttribute)typeof(Bands).GetMember(it.ToString())[0].GetCustomAttributes(typeof(XmlEnumAttribute), false)[0]).Name));
+                        .Where(it => it != Bands.Undefined && Bands.HasFlag(it)).Select(BandName));
                 }
             }
 

@@ -26,13 +26,6 @@ namespace StationGenius.Panel.Tests
             panel = fixture;
         }
 
-        Antenna Add(Group group, string name, char key)
-        {
-            var antenna = new Antenna { Name = name, CmdSelect = (byte)key, Group = group };
-            group.Antenna.Antennas.Add(antenna);
-            return antenna;
-        }
-
         /// <summary>
         /// Opens the editor on a fresh configuration, runs the test on the UI thread and closes it.
         /// </summary>
@@ -44,12 +37,12 @@ namespace StationGenius.Panel.Tests
                 set.Groups.Add(g20 = new Group { Bands = Bands.Band_20m | Bands.Band_15m });
                 set.Groups.Add(g15 = new Group { Bands = Bands.Band_15m });
                 set.Groups.Add(g40 = new Group { Bands = Bands.Band_40m });
-                yagi = Add(g20, "Yagi", 'A');
+                yagi = PanelFixture.AddAntenna(g20, "Yagi", 'A');
                 yagi.CmdWinKey = (int)Keys.F5;
                 yagi.CmdWinMod = (int)(Keys.Control | Keys.Alt);
-                dipole = Add(g20, "Dipole", 'B');
-                vertical = Add(g15, "Vertical", 'C');
-                loop = Add(g40, "Loop", 'A');
+                dipole = PanelFixture.AddAntenna(g20, "Dipole", 'B');
+                vertical = PanelFixture.AddAntenna(g15, "Vertical", 'C');
+                loop = PanelFixture.AddAntenna(g40, "Loop", 'A');
                 Program.Configuration = new Configuration();
                 Program.Configuration.Sets.Add(set);
 

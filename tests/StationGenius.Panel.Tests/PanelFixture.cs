@@ -54,6 +54,16 @@ namespace StationGenius.Panel.Tests
         }
 
         /// <summary>
+        /// Adds an antenna with a keyboard key to the group's root antenna.
+        /// </summary>
+        public static Configuration.Antenna AddAntenna(Configuration.Group group, string name, char key)
+        {
+            var antenna = new Configuration.Antenna { Name = name, CmdSelect = (byte)key, Group = group };
+            group.Antenna.Antennas.Add(antenna);
+            return antenna;
+        }
+
+        /// <summary>
         /// Runs the action on the Panel's UI thread.
         /// </summary>
         public void Invoke(Action action)

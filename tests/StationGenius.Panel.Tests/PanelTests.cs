@@ -21,13 +21,6 @@ namespace StationGenius.Panel.Tests
             panel = fixture;
         }
 
-        static Antenna NewAntenna(Group group, string name, char key)
-        {
-            var antenna = new Antenna { Name = name, CmdSelect = (byte)key, Group = group };
-            group.Antenna.Antennas.Add(antenna);
-            return antenna;
-        }
-
         static Set NewSet()
         {
             var set = new Set { Name = "Station A" };
@@ -35,14 +28,14 @@ namespace StationGenius.Panel.Tests
             var g40 = new Group { Bands = Bands.Band_40m };
             set.Groups.Add(g20);
             set.Groups.Add(g40);
-            NewAntenna(g20, "Yagi", 'A');
-            var dipole = NewAntenna(g20, "Dipole", 'B');
-            NewAntenna(g20, "Vertical", 'C');
+            PanelFixture.AddAntenna(g20, "Yagi", 'A');
+            var dipole = PanelFixture.AddAntenna(g20, "Dipole", 'B');
+            PanelFixture.AddAntenna(g20, "Vertical", 'C');
             // Two valid subgroup antennas and an invalid one (no key) under the dipole.
             dipole.Antennas.Add(new Antenna { Name = "North", CmdSelect = (byte)'D', Group = g20 });
             dipole.Antennas.Add(new Antenna { Name = "South", CmdSelect = (byte)'E', Group = g20 });
             dipole.Antennas.Add(new Antenna { Name = "Unset", Group = g20 });
-            NewAntenna(g40, "Loop", 'F');
+            PanelFixture.AddAntenna(g40, "Loop", 'F');
             return set;
         }
 

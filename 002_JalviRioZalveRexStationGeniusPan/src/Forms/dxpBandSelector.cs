@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Xml.Serialization;
 using DevExpress.XtraEditors;
 using JalviRio.ZalveRex.StationGenius.Client;
 using static JalviRio.ZalveRex.StationGenius.Client.Configuration;
@@ -44,10 +43,8 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
             {
                 if (band == Bands.Undefined) continue;
 
-                // The caption is the band's XmlEnum name, e.g. "20m".
-                var attr = (XmlEnumAttribute)typeof(Bands).GetMember(band.ToString())[0].GetCustomAttributes(typeof(XmlEnumAttribute), false).FirstOrDefault();
                 var check = new CheckEdit() { Left = 12 + (i % PerRow) * 70, Top = 12 + (i / PerRow) * 24, Width = 66 };
-                check.Properties.Caption = attr != null ? attr.Name : band.ToString();
+                check.Properties.Caption = BandName(band);
                 check.Checked = (bands & band) == band;
                 Checks.Add(check, band);
                 Controls.Add(check);
