@@ -20,7 +20,6 @@ namespace DevExpress.Utils
     public class AppearanceOptions
     {
         public bool UseBackColor { get; set; }
-        public bool UseForeColor { get; set; }
         public bool UseFont { get; set; }
         public bool UseTextOptions { get; set; }
     }
@@ -81,9 +80,9 @@ namespace DevExpress.LookAndFeel
 
 namespace DevExpress.Skins
 {
+    /// <summary>Form skins are not drawn; enabling them changes nothing.</summary>
     public static class SkinManager
     {
-        public static bool FormSkinsEnabled { get; private set; }
-        public static void EnableFormSkins() { FormSkinsEnabled = true; }
+        public static void EnableFormSkins() { }
     }
 }

@@ -15,11 +15,7 @@ namespace DevExpress.XtraEditors.Controls
     public enum CheckStyles { Standard, Radio }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
     public class EditorButton { }
-    public class ButtonPressedEventArgs : EventArgs
-    {
-        public ButtonPressedEventArgs(EditorButton button) { Button = button; }
-        public EditorButton Button { get; private set; }
-    }
+    public class ButtonPressedEventArgs : EventArgs { }
     public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
 }
 
@@ -41,7 +37,35 @@ namespace DevExpress.XtraEditors
         public DefaultBoolean ShowFocusRectangle { get; set; }
         public ImageLocation ImageLocation { get; set; }
         public string ToolTip { get { return tip.Text; } set { tip.Text = value; tip.Apply(this); } }
-        public string ToolTipTitle { get { return tip.Title; } set { tip.Title = value; tip.Apply(this); } }
+    }
+
+    /// <summary>
+    /// A SimpleButton that a click checks; of the buttons of one parent with the same GroupIndex (&gt;= 0) one is
+    /// checked at a time, and a click on the checked one leaves it checked. The checked button is drawn darker.
+    /// </summary>
+    public class CheckButton : SimpleButton
+    {
+        bool isChecked;
+        public int GroupIndex { get; set; } = -1;
+        public event EventHandler CheckedChanged;
+        public bool Checked
+        {
+            get { return isChecked; }
+            set
+            {
+                if (isChecked == value) return;
+                isChecked = value;
+                if (value && GroupIndex >= 0 && Parent != null)
+                    foreach (var b in Parent.Controls.OfType<CheckButton>()) if (b != this && b.GroupIndex == GroupIndex) b.Checked = false;
+                BackColor = value ? SystemColors.ControlDark : SystemColors.Control;
+                CheckedChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+        protected override void OnClick(EventArgs e)
+        {
+            Checked = GroupIndex < 0 ? !Checked : true;
+            base.OnClick(e);
+        }
     }
 
     public class LabelControl : Label
@@ -179,11 +203,11 @@ namespace DevExpress.XtraEditors
         protected override void OnCheckedChanged(EventArgs e)
         {
             // The newly checked member is already Checked, so the others' events see the group's new value,
-            // and its own CheckedChanged comes last.
+            // and its own events come last. EditValueChanged (and so a binding's write) precedes CheckedChanged.
             if (IsRadio && Checked)
                 foreach (var c in Group()) if (c != this) c.Checked = false;
-            base.OnCheckedChanged(e);
             EditValueChanged?.Invoke(this, EventArgs.Empty);
+            base.OnCheckedChanged(e);
         }
     }
 
@@ -202,8 +226,7 @@ namespace DevExpress.XtraEditors
         public TextEditProperties Properties { get; protected set; }
         public event EventHandler EditValueChanged;
         public object EditValue { get { return Text; } set { Text = Convert.ToString(value); } }
-        public bool DoValidate() { return EditBase.DoValidate(this); }
-        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); EditValueChanged?.Invoke(this, EventArgs.Empty); }
+        protected override void OnTextChanged(EventArgs e) { EditValueChanged?.Invoke(this, EventArgs.Empty); base.OnTextChanged(e); }
     }
 
     public class ButtonEditProperties : TextEditProperties
@@ -219,12 +242,12 @@ namespace DevExpress.XtraEditors
         {
             base.Properties = new ButtonEditProperties(this);
             var b = new Button { Text = "...", Dock = DockStyle.Right, Width = 20, Cursor = Cursors.Default, TabStop = false };
-            b.Click += (s, e) => PerformClick(Properties.Buttons.FirstOrDefault() ?? new EditorButton());
+            b.Click += (s, e) => PerformClick(Properties.Buttons.FirstOrDefault());
             Controls.Add(b);
         }
         public new ButtonEditProperties Properties { get { return (ButtonEditProperties)base.Properties; } }
         public event ButtonPressedEventHandler ButtonClick;
-        public void PerformClick(EditorButton button) { ButtonClick?.Invoke(this, new ButtonPressedEventArgs(button)); }
+        public void PerformClick(EditorButton button) { ButtonClick?.Invoke(this, new ButtonPressedEventArgs()); }
     }
 
     public class SpinEditProperties : EditProperties
@@ -249,8 +272,7 @@ namespace DevExpress.XtraEditors
             get { return Value; }
             set { Value = Math.Max(Minimum, Math.Min(Maximum, value == null || value is DBNull ? 0m : Convert.ToDecimal(value))); }
         }
-        public bool DoValidate() { return EditBase.DoValidate(this); }
-        protected override void OnValueChanged(EventArgs e) { base.OnValueChanged(e); EditValueChanged?.Invoke(this, EventArgs.Empty); }
+        protected override void OnValueChanged(EventArgs e) { EditValueChanged?.Invoke(this, EventArgs.Empty); base.OnValueChanged(e); }
     }
 
     public class ComboBoxProperties : EditProperties
@@ -265,18 +287,9 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>EditValue is the selected item; setting it selects the item equal to it (none if absent).</summary>
     public class ComboBoxEdit : ComboBox
     {
         public ComboBoxEdit() { Properties = new ComboBoxProperties(this); }
         public ComboBoxProperties Properties { get; private set; }
-        public event EventHandler EditValueChanged;
-        public object EditValue
-        {
-            get { return SelectedItem; }
-            set { SelectedIndex = Items.Cast<object>().ToList().FindIndex(i => EditBase.Same(i, value)); }
-        }
-        public bool DoValidate() { return EditBase.DoValidate(this); }
-        protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); EditValueChanged?.Invoke(this, EventArgs.Empty); }
     }
 }

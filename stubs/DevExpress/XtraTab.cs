@@ -6,8 +6,7 @@ namespace DevExpress.XtraTab
 {
     public class TabPageChangedEventArgs : EventArgs
     {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
-        public XtraTabPage PrevPage { get; private set; }
+        public TabPageChangedEventArgs(XtraTabPage page) { Page = page; }
         public XtraTabPage Page { get; private set; }
     }
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
@@ -32,8 +31,8 @@ namespace DevExpress.XtraTab
             base.OnSelectedIndexChanged(e);
             var page = SelectedTabPage;
             if (page == prev) return;
-            var old = prev; prev = page;
-            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(old, page));
+            prev = page;
+            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(page));
         }
     }
 }

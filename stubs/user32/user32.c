@@ -1,5 +1,6 @@
 /* Stand-in for Windows' user32.dll under Mono: built into libuser32.so beside StationGenius.exe.
-   Each function that the Panel calls is a plain stand-in that returns success and does nothing. */
+   Each function that the Panel calls does nothing: FindWindowEx finds no window and SendMessage
+   returns 0; the others return success. */
 #include <stdint.h>
 
 int SetWindowText(void *hWnd, const void *text) { return 1; }

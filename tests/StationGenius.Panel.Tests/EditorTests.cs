@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using JalviRio.ZalveRex.StationGenius.Client;
+using JalviRio.ZalveRex.StationGenius.Client.Connectors;
 using JalviRio.ZalveRex.StationGenius.Panel;
 using JalviRio.ZalveRex.StationGenius.Panel.Controls;
 using JalviRio.ZalveRex.StationGenius.Panel.Forms;
@@ -221,11 +222,50 @@ namespace StationGenius.Panel.Tests
             {
                 var before = Program.Configuration;
                 Assert.True(main.Upload());
+                var xml = Xml(before);
+                yagi.Name = "Changed";
                 Assert.True(main.Download());
                 Assert.NotSame(before, Program.Configuration);
-                Assert.Equal(Xml(before), Xml(Program.Configuration));
+                Assert.Equal(xml, Xml(Program.Configuration));
                 Assert.Contains(All(main).OfType<setPage>(), it => it.Set == Program.Configuration.Sets[0]);
+                // The preview shows the downloaded antennas, not the replaced ones.
+                Assert.Equal(new[] { "Yagi", "Dipole" }, All(main.Preview).OfType<antennaFormItem>().Select(it => it.label.Text));
             });
+        }
+
+        /// <summary>
+        /// Stops the poll loop and the device, then joins the device from the registry again, as the
+        /// next start does.
+        /// </summary>
+        void Restart()
+        {
+            var polling = panel.Invoke(() =>
+            {
+                // Closed first, so its disconnect is handled while the poll loop is still there.
+                Program.Device.Close();
+                Program.Worker.CancelAsync();
+                return Program.Worker.IsBusy;
+            });
+            if (polling) panel.WaitFor(() => Program.Worker == null);
+            panel.Invoke(Program.InitializeDevice);
+        }
+
+        [Fact]
+        public void ConnectionChoiceIsUsedAtTheNextStart()
+        {
+            Edit(main => Click(main, "chkUSB"));
+            Restart();
+            Assert.IsType<USBConnection>(Program.Device.Client);
+
+            Edit(main =>
+            {
+                Click(main, "chkTCP");
+                All(main).OfType<TextEdit>().Single(it => it.Name == "txtAddress").EditValue = "127.0.0.1";
+                All(main).OfType<SpinEdit>().Single(it => it.Name == "spnPort").EditValue = panel.Port;
+            });
+            Restart();
+            Assert.IsType<TCPConnection>(Program.Device.Client);
+            panel.WaitFor(() => Program.Device.State == ConnectionState.Connected && Program.Worker.IsBusy);
         }
 
         [Fact]

@@ -21,11 +21,12 @@ namespace StationGenius.Panel.Tests
     public class PanelFixture : IDisposable
     {
         public DeviceStandIn.Unit Unit { get; } = new DeviceStandIn.Unit();
+        public int Port { get; private set; }
         Form host;
 
         public PanelFixture()
         {
-            int port = Unit.Start(0);
+            int port = Port = Unit.Start(0);
             var ready = new ManualResetEvent(false);
             var ui = new Thread(() =>
             {

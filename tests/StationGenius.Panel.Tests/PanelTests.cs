@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using JalviRio.ZalveRex.StationGenius.Client;
 using JalviRio.ZalveRex.StationGenius.Panel;
+using JalviRio.ZalveRex.StationGenius.Panel.Bars;
 using JalviRio.ZalveRex.StationGenius.Panel.Classes;
 using JalviRio.ZalveRex.StationGenius.Panel.Controls;
 using Xunit;
@@ -28,7 +29,9 @@ namespace StationGenius.Panel.Tests
             var g40 = new Group { Bands = Bands.Band_40m };
             set.Groups.Add(g20);
             set.Groups.Add(g40);
-            PanelFixture.AddAntenna(g20, "Yagi", 'A');
+            var yagi = PanelFixture.AddAntenna(g20, "Yagi", 'A');
+            yagi.CmdWinKey = (int)Keys.F5;
+            yagi.CmdWinMod = (int)(Keys.Control | Keys.Alt);
             var dipole = PanelFixture.AddAntenna(g20, "Dipole", 'B');
             PanelFixture.AddAntenna(g20, "Vertical", 'C');
             // Two valid subgroup antennas and an invalid one (no key) under the dipole.
@@ -62,6 +65,12 @@ namespace StationGenius.Panel.Tests
             Assert.Equal(new[] { "Yagi", "Dipole", "Vertical" }, buttons.Select(it => it.label.Text));
             Assert.Equal(new[] { "North", "South" }, panel.Invoke(() => Buttons(Program.Windows[1]).Select(it => it.label.Text).ToArray()));
 
+            // While the unit reports no antenna, the key-less "Unset" is not taken for the selected one.
+            panel.Invoke(() => Program.Device.SendKey((char)0));
+            panel.WaitFor(() => Program.Device.Status.Antenna == 0);
+            Assert.Null(panel.Invoke(() => dxpInfoBar.SelectedAntenna(Program.Configuration.Sets)));
+            Assert.False(panel.Invoke(() => new antennaFormItem(Program.Configuration.Sets[0].Groups[0].Antenna.GetAntennas().Single(it => it.Name == "Unset"), Template.Blue).Selected));
+
             // A click sends the key to the unit, and the next status update marks the button.
             panel.Invoke(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(buttons[1].label, new object[] { EventArgs.Empty }));
             panel.WaitFor(() => buttons[1].Selected && !buttons[0].Selected);
@@ -71,6 +80,27 @@ namespace StationGenius.Panel.Tests
             panel.Invoke(() => Program.Device.ChangeBand(BandSource.BCD));
             panel.Unit.Apply("band 40m");
             panel.WaitFor(() => Program.Windows.Count == 1 && Buttons(Program.Windows[0]).Single().Antenna.Name == "Loop");
+        }
+
+        [Fact]
+        public void HotKeySendsTheAntennasKey()
+        {
+            panel.Invoke(() =>
+            {
+                Program.Configuration.Sets.Clear();
+                Program.Configuration.Sets.Add(NewSet());
+                Program.Device.ChangeBand(BandSource.Manual, Bands.Band_20m);
+                Program.Device.SendKey((char)0);
+                Program.Device.Update();
+                Program.RefreshWindows();
+
+                // WM_HOTKEY as Windows posts it: the key in lParam's high word, the modifiers in its low word.
+                var window = (NativeWindow)typeof(HotKeyManager).GetField("window", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                var lParam = (IntPtr)((int)Keys.F5 << 16 | (int)(KeyModifiers.Control | KeyModifiers.Alt));
+                var message = Message.Create(window.Handle, 0x0312, IntPtr.Zero, lParam);
+                typeof(NativeWindow).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { message });
+            });
+            panel.WaitFor(() => Program.Device.Status.Antenna == (byte)'A');
         }
 
         [Fact]

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Drawing;
 using System.Linq;
 using static JalviRio.ZalveRex.StationGenius.Client.Configuration;
 
@@ -27,11 +26,13 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Bars
         }
 
         /// <summary>
-        /// The antenna whose key the unit reports selected, among the groups on the current band.
+        /// The antenna whose key the unit reports selected, among the groups on the current band;
+        /// null while the unit reports none (key 0).
         /// </summary>
         internal static Antenna SelectedAntenna(IEnumerable<Set> sets)
         {
             var status = Program.Device.Status;
+            if (status.Antenna == 0) return null;
             return sets.SelectMany(it => it.Groups).Where(it => it.Bands.HasFlag(status.Band))
                 .SelectMany(it => it.Antenna.GetAntennas()).FirstOrDefault(it => it.CmdSelect == status.Antenna);
         }

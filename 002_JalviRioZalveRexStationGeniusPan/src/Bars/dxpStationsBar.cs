@@ -1,7 +1,4 @@
-using System.Collections.Generic;
-using System.Drawing;
 using System.Linq;
-using static JalviRio.ZalveRex.StationGenius.Client.Configuration;
 
 namespace JalviRio.ZalveRex.StationGenius.Panel.Bars
 {

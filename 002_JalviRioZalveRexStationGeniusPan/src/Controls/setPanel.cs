@@ -41,12 +41,11 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Controls
             if (SelectedPage != null) SelectedPage.GroupChanged();
         }
 
-        // The editors are bound, but each handler also writes its value itself, so the preview
-        // never reads a value the binding has not written yet.
+        // The bindings write on property change, before these handlers run, so each handler only
+        // shows the new value.
         private void txtName_EditValueChanged(object sender, EventArgs e)
         {
             if (!Ready) return;
-            Set.Name = (string)txtName.EditValue;
             Page.Text = Set.Name;
             RefreshPreview();
         }
@@ -54,28 +53,24 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Controls
         private void chkActive_CheckedChanged(object sender, EventArgs e)
         {
             if (!Ready) return;
-            Set.Active = chkActive.Checked;
             RefreshPreview();
         }
 
         private void spnSize_EditValueChanged(object sender, EventArgs e)
         {
             if (!Ready) return;
-            Set.Size = spnSize.Value;
             RefreshPreview();
         }
 
         private void cmbHeader_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!Ready || cmbHeader.SelectedIndex < 0) return;
-            Set.Header = cmbHeader.SelectedIndex;
             RefreshPreview();
         }
 
         private void cmbOrientation_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!Ready || cmbOrientation.SelectedIndex < 0) return;
-            Set.Orientation = cmbOrientation.SelectedIndex;
             RefreshPreview();
             if (dxpMain.Main != null) dxpMain.Main.Preview.SetPosition(dxpMain.Main);
         }

@@ -2,22 +2,30 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
 {
     partial class dxpFlex
     {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private DevExpress.XtraEditors.LabelControl lblRadio;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbRadio;
-        private DevExpress.XtraEditors.LabelControl lblSlice;
-        private DevExpress.XtraEditors.SpinEdit spnSlice;
-        private DevExpress.XtraEditors.SimpleButton btnOK;
-        private DevExpress.XtraEditors.SimpleButton btnCancel;
 
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (components != null)) components.Dispose();
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
             base.Dispose(disposing);
         }
 
         #region Windows Form Designer generated code
 
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
         private void InitializeComponent()
         {
             this.lblRadio = new DevExpress.XtraEditors.LabelControl();
@@ -56,8 +64,8 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
             this.spnSlice.Location = new System.Drawing.Point(60, 40);
             this.spnSlice.Name = "spnSlice";
             this.spnSlice.Properties.IsFloatValue = false;
-            this.spnSlice.Properties.MinValue = 0;
             this.spnSlice.Properties.MaxValue = 7;
+            this.spnSlice.Properties.MinValue = 0;
             this.spnSlice.Size = new System.Drawing.Size(60, 20);
             this.spnSlice.TabIndex = 3;
             // 
@@ -103,8 +111,16 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
             this.Text = "FlexRadio";
             this.ResumeLayout(false);
             this.PerformLayout();
+
         }
 
         #endregion
+
+        private DevExpress.XtraEditors.LabelControl lblRadio;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbRadio;
+        private DevExpress.XtraEditors.LabelControl lblSlice;
+        private DevExpress.XtraEditors.SpinEdit spnSlice;
+        private DevExpress.XtraEditors.SimpleButton btnOK;
+        private DevExpress.XtraEditors.SimpleButton btnCancel;
     }
 }

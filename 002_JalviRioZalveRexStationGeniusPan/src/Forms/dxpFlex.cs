@@ -12,7 +12,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
     /// </summary>
     public partial class dxpFlex : XtraForm
     {
-        readonly FlexRadioConnector connector;
+        private readonly FlexRadioConnector connector;
 
         public dxpFlex()
         {
@@ -38,7 +38,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
             }
         }
 
-        void RadioListChanged(object sender, EventArgs e)
+        private void RadioListChanged(object sender, EventArgs e)
         {
             // Raised on the API's thread; before the handle exists, OnLoad refreshes instead.
             if (IsDisposed || !IsHandleCreated) return;
@@ -74,7 +74,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
             base.OnFormClosed(e);
         }
 
-        void cmbRadio_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmbRadio_SelectedIndexChanged(object sender, EventArgs e)
         {
             btnOK.Enabled = cmbRadio.SelectedItem != null;
         }

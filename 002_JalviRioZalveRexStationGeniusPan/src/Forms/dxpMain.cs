@@ -8,6 +8,7 @@ using static JalviRio.ZalveRex.StationGenius.Client.Configuration;
 using JalviRio.ZalveRex.StationGenius.Panel.Classes;
 using JalviRio.ZalveRex.StationGenius.Panel.Controls;
 using JalviRio.ZalveRex.StationGenius.Panel.Properties;
+using Microsoft.Win32;
 
 namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
 {
@@ -40,6 +41,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
             if (Program.StationsBar != null) Program.StationsBar.Hide();
 
             BuildPages();
+            LoadConnection();
         }
 
         #region pages
@@ -95,7 +97,10 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
                 return;
             }
 
-            Preview.UpdatePreview(args.Set, args.Group, args.Group.Antenna.Antennas);
+            // The preview keeps its buttons, and the antennas they show, while the count is the same;
+            // given the group first, then only its antennas, it builds them anew for this group.
+            Preview.UpdatePreview(args.Set, args.Group, null);
+            Preview.UpdatePreview(null, null, args.Group.Antenna.Antennas);
             Preview.SetPosition(this);
         }
 
@@ -195,6 +200,33 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
 
         #endregion
 
+        #region connection
+
+        // Program reads the connection once, in InitializeDevice, so the choice is used from the
+        // next start.
+        private void LoadConnection()
+        {
+            chkTCP.Checked = (ConnectionType)(int)Program.Registry.GetValue("ConnType", 0) == ConnectionType.TCP;
+            chkUSB.Checked = !chkTCP.Checked;
+            txtAddress.EditValue = Program.Registry.GetValue("ConnAddress", "");
+            spnPort.EditValue = Program.Registry.GetValue("ConnPort", 0);
+            txtAddress.Enabled = spnPort.Enabled = chkTCP.Checked;
+        }
+
+        private void SaveConnection()
+        {
+            Program.Registry.SetValue("ConnType", (int)(chkTCP.Checked ? ConnectionType.TCP : ConnectionType.USB), RegistryValueKind.DWord);
+            Program.Registry.SetValue("ConnAddress", txtAddress.Text);
+            Program.Registry.SetValue("ConnPort", (int)spnPort.Value, RegistryValueKind.DWord);
+        }
+
+        private void chkTCP_CheckedChanged(object sender, EventArgs e)
+        {
+            txtAddress.Enabled = spnPort.Enabled = chkTCP.Checked;
+        }
+
+        #endregion
+
         #region report
 
         private static readonly string[] TemplateNames = { "Blue", "Silver", "Yellow", "Green", "WinTest" };
@@ -276,6 +308,8 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
             {
                 MessageBox.Show(ex.Message, "Save", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+
+            SaveConnection();
 
             // The unit is checked again against the saved configuration.
             Program.ConfigCheck = null;
