@@ -42,6 +42,18 @@ namespace StationGenius.Panel.Tests
             return set;
         }
 
+        /// <summary>
+        /// NewSet as the configuration, the unit on 20m and its windows open; call on the UI thread.
+        /// </summary>
+        static void OpenNewSetOn20m()
+        {
+            Program.Configuration.Sets.Clear();
+            Program.Configuration.Sets.Add(NewSet());
+            Program.Device.ChangeBand(BandSource.Manual, Bands.Band_20m);
+            Program.Device.Update();
+            Program.RefreshWindows();
+        }
+
         static antennaFormItem[] Buttons(Form window)
         {
             return window.Controls.Cast<Control>().SelectMany(it => it.Controls.Cast<Control>()).SelectMany(it => it.Controls.OfType<antennaFormItem>()).ToArray();
@@ -52,11 +64,7 @@ namespace StationGenius.Panel.Tests
         {
             panel.Invoke(() =>
             {
-                Program.Configuration.Sets.Clear();
-                Program.Configuration.Sets.Add(NewSet());
-                Program.Device.ChangeBand(BandSource.Manual, Bands.Band_20m);
-                Program.Device.Update();
-                Program.RefreshWindows();
+                OpenNewSetOn20m();
             });
 
             // The 20m group's window and one more for the dipole's subgroup.
@@ -87,12 +95,8 @@ namespace StationGenius.Panel.Tests
         {
             panel.Invoke(() =>
             {
-                Program.Configuration.Sets.Clear();
-                Program.Configuration.Sets.Add(NewSet());
-                Program.Device.ChangeBand(BandSource.Manual, Bands.Band_20m);
+                OpenNewSetOn20m();
                 Program.Device.SendKey((char)0);
-                Program.Device.Update();
-                Program.RefreshWindows();
 
                 // WM_HOTKEY as Windows posts it: the key in lParam's high word, the modifiers in its low word.
                 var window = (NativeWindow)typeof(HotKeyManager).GetField("window", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);

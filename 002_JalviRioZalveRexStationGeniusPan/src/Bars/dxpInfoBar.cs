@@ -32,9 +32,17 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Bars
         internal static Antenna SelectedAntenna(IEnumerable<Set> sets)
         {
             var status = Program.Device.Status;
-            if (status.Antenna == 0) return null;
             return sets.SelectMany(it => it.Groups).Where(it => it.Bands.HasFlag(status.Band))
-                .SelectMany(it => it.Antenna.GetAntennas()).FirstOrDefault(it => it.CmdSelect == status.Antenna);
+                .SelectMany(it => it.Antenna.GetAntennas()).FirstOrDefault(IsSelected);
+        }
+
+        /// <summary>
+        /// True when the unit reports a key (not 0) and it is the antenna's select key.
+        /// </summary>
+        internal static bool IsSelected(Antenna antenna)
+        {
+            var key = Program.Device.Status.Antenna;
+            return key != 0 && key == antenna.CmdSelect;
         }
     }
 }

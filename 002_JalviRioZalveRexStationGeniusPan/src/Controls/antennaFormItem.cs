@@ -43,7 +43,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Controls
 
         public void UpdateState()
         {
-            Selected = Program.Device != null && Program.Device.State == ConnectionState.Connected && Program.Device.Status.Antenna != 0 && Program.Device.Status.Antenna == Antenna.CmdSelect;
+            Selected = Program.Device != null && Program.Device.State == ConnectionState.Connected && Bars.dxpInfoBar.IsSelected(Antenna);
             label.BackColor = Selected ? Template.HeaderBackColor : Template.ButtonBackColor;
             label.ForeColor = Selected ? Template.HeaderForeColor : Color.Black;
         }

@@ -210,7 +210,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
             chkUSB.Checked = !chkTCP.Checked;
             txtAddress.EditValue = Program.Registry.GetValue("ConnAddress", "");
             spnPort.EditValue = Program.Registry.GetValue("ConnPort", 0);
-            txtAddress.Enabled = spnPort.Enabled = chkTCP.Checked;
+            chkTCP_CheckedChanged(chkTCP, EventArgs.Empty);
         }
 
         private void SaveConnection()
