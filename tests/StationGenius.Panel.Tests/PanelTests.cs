@@ -96,6 +96,16 @@ namespace StationGenius.Panel.Tests
             panel.Invoke(() =>
             {
                 OpenNewSetOn20m();
+                OpenNewSetOn20m();
+                // Closed windows no longer listen for hotkeys.
+                var listeners = (Delegate)typeof(HotKeyManager).GetField("HotKeyPressed", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                Assert.Equal(Program.Windows.Count, listeners.GetInvocationList().Length);
+                // A user's close is refused, and the window keeps its hotkey: the keys stay taken.
+                var yagi = Program.Configuration.Sets[0].Groups[0].Antenna.Antennas[0];
+                Assert.True(yagi.CmdWinHotkey > 0);
+                ((Form)Program.Windows[0]).Close();
+                Assert.True(Program.Windows[0].Visible);
+                Assert.Equal(0, HotKeyManager.RegisterHotKey(Keys.F5, KeyModifiers.Control | KeyModifiers.Alt));
                 Program.Device.SendKey((char)0);
 
                 // WM_HOTKEY as Windows posts it: the key in lParam's high word, the modifiers in its low word.

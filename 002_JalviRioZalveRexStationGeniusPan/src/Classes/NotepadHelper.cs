@@ -24,6 +24,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Classes {
                 // message.
                 SendMessage(editControl, 0x000C, 0, message);
             }
+            process.Dispose();
         }
     }
 }

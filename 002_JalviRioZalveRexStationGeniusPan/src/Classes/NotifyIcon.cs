@@ -245,7 +245,12 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Classes
       List<KeyValuePair<Bands, string>> bands = new List<KeyValuePair<Bands, string>>();
 
       // The band submenu is rebuilt on every menu opening so that the checks and enabled states
-      // follow the device's current status.
+      // follow the device's current status. The old items and their images are disposed.
+      foreach (ToolStripItem old in MenuBandChange.DropDownItems.Cast<ToolStripItem>().ToList())
+      {
+        if (old.Image != null) old.Image.Dispose();
+        old.Dispose();
+      }
       MenuBandChange.DropDownItems.Clear();
 
       Bands[] enums = (Bands[])Enum.GetValues(typeof(Bands));

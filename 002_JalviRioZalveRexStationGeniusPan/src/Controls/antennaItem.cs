@@ -122,6 +122,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Controls
                 RefreshStyles();
                 RefreshPreview();
             }
+            frm.Dispose();
         }
 
         private void btnPC_Click(object sender, EventArgs e)
@@ -136,6 +137,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Controls
                 // Unlike the keyboard key, a PC key change does not refresh the preview.
                 RefreshStyles();
             }
+            frm.Dispose();
         }
 
         private void btnLED_Click(object sender, EventArgs e)
@@ -151,6 +153,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Controls
 
             // Styles are refreshed even when the dialog is cancelled.
             RefreshStyles();
+            frm.Dispose();
         }
 
         private void btnSub_Click(object sender, EventArgs e)
@@ -169,6 +172,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Controls
                 Antenna.Split = null;
 
             RefreshStyles();
+            frm.Dispose();
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
@@ -197,6 +201,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Controls
             }
 
             RefreshStyles();
+            frm.Dispose();
         }
 
         private void btnOutR_Click(object sender, EventArgs e)
@@ -210,6 +215,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Controls
             }
 
             RefreshStyles();
+            frm.Dispose();
         }
 
         private void btnExlusive_Click(object sender, EventArgs e)
@@ -222,6 +228,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Controls
             }
 
             RefreshStyles();
+            frm.Dispose();
         }
 
         private void txtName_EditValueChanged(object sender, EventArgs e)

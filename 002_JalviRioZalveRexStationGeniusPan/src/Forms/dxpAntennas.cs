@@ -43,7 +43,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
             ShowInTaskbar = !preview;
             TopMost = !preview;
             if (!IsPreview)
-                HotKeyManager.HotKeyPressed += (ss, ee) =>
+                HotKeyManager.HotKeyPressed += hotKeyPressed = (ss, ee) =>
                 {
                     // get the keys
                     Keys CmdKey = (Keys)ee.Key,
@@ -72,6 +72,8 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
             Text = title;
         }
 
+        EventHandler<HotKeyEventArgs> hotKeyPressed;
+
         Set CurrentSet { get; set; }
 
         Group CurrentGroup { get; set; }
@@ -87,12 +89,12 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
         internal void UpdatePreview(Set set, Group group, IEnumerable<Antenna> antennas, Antenna parentAntenna = null)
         {
             // merge new configuration with existing one
-            bool wantUpdateSet = (set == null && !(CurrentSet == set));
+            bool wantUpdateSet = !(CurrentSet == set);
             CurrentSet = set ?? CurrentSet;
 
-            // As with the set, the group flag is raised only for a null group; a non-null group
-            // replaces the current one without forcing controls to be recreated.
-            bool wantUpdateGroup = (group == null && !(CurrentGroup == group));
+            // As with the set, the group flag is raised for another group, and for a null group (the
+            // antennas of a subgroup) once a group is set; the same group again only refreshes.
+            bool wantUpdateGroup = !(CurrentGroup == group);
             if (group != null)
                 CurrentGroup = group;
 
@@ -146,14 +148,19 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
             if (CurrentGroup != null && antennas != null)
             {
                 Antennas = antennas.Where(it => it.Active && (it.CmdSelect > 0 || IsPreview)).ToList();
-                // Controls are rebuilt only when the count changes; a same-sized list keeps the
-                // old controls and only repositions and refreshes them, so their click handlers
-                // and hotkeys stay as first registered.
+                // Controls are rebuilt when the count or the group changes; otherwise the old
+                // controls are only repositioned and refreshed, so their click handlers and
+                // hotkeys stay as first registered.
                 if (Antennas.Count != antennaPanel.Controls.Count || wantUpdateGroup)
                 {
                     #region create missing antennas
-                    // Clearing removes the old buttons, but hotkeys registered for them are
-                    // released only when the form closes.
+                    // The old buttons are disposed, and the hotkeys registered for them released.
+                    foreach (var old in Buttons)
+                    {
+                        if (!IsPreview && old.Antenna.CmdWinHotkey > 0)
+                            HotKeyManager.UnregisterHotKey(old.Antenna.CmdWinHotkey);
+                        old.Dispose();
+                    }
                     antennaPanel.Controls.Clear();
                     for (int i = 0; i < Antennas.Count; i++)
                     {
@@ -249,13 +256,14 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
         }
         private void dxpAntennas_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (Antennas != null)
+            if (AllowClose && Antennas != null)
             {
-                // Hotkeys are released even when the close is then cancelled, so a window that
-                // stays open no longer answers its hotkeys.
+                // Hotkeys are released only when the close goes ahead, so a window that stays
+                // open still answers its hotkeys.
                 foreach (var a in Antennas.Where(it => it.CmdWinHotkey > 0))
                     HotKeyManager.UnregisterHotKey(a.CmdWinHotkey);
             }
+            if (AllowClose) HotKeyManager.HotKeyPressed -= hotKeyPressed;
             e.Cancel = !AllowClose;
         }
 
@@ -310,7 +318,9 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
             }
 
             // Font scales with Size, e.g. Size 0.8 gives 8pt labels next to 116x28 buttons.
-            ant.label.Font = new Font(ant.label.Font.FontFamily, (float)(10.0m * CurrentSet.Size));
+            var font = ant.label.Font;
+            ant.label.Font = new Font(font.FontFamily, (float)(10.0m * CurrentSet.Size));
+            font.Dispose();
 
             ant.Template = Template;
         }
@@ -353,8 +363,11 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
                 var format = new StringFormat();
                 format.Alignment = StringAlignment.Center;
                 format.LineAlignment = StringAlignment.Center;
-                e.Graphics.DrawString(CurrentSet.Name, headerLabel.Font, new SolidBrush(Template.HeaderForeColor),
+                var brush = new SolidBrush(Template.HeaderForeColor);
+                e.Graphics.DrawString(CurrentSet.Name, headerLabel.Font, brush,
                     headerPanel.Dock == DockStyle.Left ? new Point(3, -4) : new Point(-3, 4), format);
+                brush.Dispose();
+                format.Dispose();
             }
         }
 

@@ -97,10 +97,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
                 return;
             }
 
-            // The preview keeps its buttons, and the antennas they show, while the count is the same;
-            // given the group first, then only its antennas, it builds them anew for this group.
-            Preview.UpdatePreview(args.Set, args.Group, null);
-            Preview.UpdatePreview(null, null, args.Group.Antenna.Antennas);
+            Preview.UpdatePreview(args.Set, args.Group, args.Group.Antenna.Antennas);
             Preview.SetPosition(this);
         }
 
