@@ -7,6 +7,7 @@ using JalviRio.ZalveRex.StationGenius.Panel;
 using JalviRio.ZalveRex.StationGenius.Panel.Bars;
 using JalviRio.ZalveRex.StationGenius.Panel.Classes;
 using JalviRio.ZalveRex.StationGenius.Panel.Controls;
+using JalviRio.ZalveRex.StationGenius.Panel.Forms;
 using Xunit;
 using static JalviRio.ZalveRex.StationGenius.Client.Configuration;
 
@@ -96,6 +97,12 @@ namespace StationGenius.Panel.Tests
             panel.Invoke(() =>
             {
                 OpenNewSetOn20m();
+                // While the editor is open the windows are made but not shown; the next refresh
+                // closes them unshown.
+                dxpMain.Main = new dxpMain();
+                Program.RefreshWindows();
+                dxpMain.Main.Dispose();
+                dxpMain.Main = null;
                 OpenNewSetOn20m();
                 // Closed windows no longer listen for hotkeys.
                 var listeners = (Delegate)typeof(HotKeyManager).GetField("HotKeyPressed", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);

@@ -252,18 +252,19 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
         public new void Close()
         {
             AllowClose = true;
+            // Hotkeys and the hotkey handler are released here, where the close goes ahead, so a
+            // window that stays open still answers its hotkeys, and one closed before it was ever
+            // shown (which raises no FormClosing) lets them go too.
+            if (Antennas != null)
+            {
+                foreach (var a in Antennas.Where(it => it.CmdWinHotkey > 0))
+                    HotKeyManager.UnregisterHotKey(a.CmdWinHotkey);
+            }
+            HotKeyManager.HotKeyPressed -= hotKeyPressed;
             base.Close();
         }
         private void dxpAntennas_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (AllowClose && Antennas != null)
-            {
-                // Hotkeys are released only when the close goes ahead, so a window that stays
-                // open still answers its hotkeys.
-                foreach (var a in Antennas.Where(it => it.CmdWinHotkey > 0))
-                    HotKeyManager.UnregisterHotKey(a.CmdWinHotkey);
-            }
-            if (AllowClose) HotKeyManager.HotKeyPressed -= hotKeyPressed;
             e.Cancel = !AllowClose;
         }
 
