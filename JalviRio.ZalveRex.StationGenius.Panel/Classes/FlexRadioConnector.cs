@@ -94,10 +94,10 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Classes {
 
         public static List<Radio> RadioList { get { return API.RadioList; } }
 
-        public void ResetInfo(FlexRadioInfo info, bool forceD = false) {
+        public void ResetInfo(FlexRadioInfo info, bool forceDisconnect = false) {
             // The radio link is only closed when the serial changes or when forced. Handlers are
             // always detached.
-            Disconnect(info.SerialNumber != Info.SerialNumber || forceD);
+            Disconnect(info.SerialNumber != Info.SerialNumber || forceDisconnect);
             Info = info;
             SerialNumber = info.SerialNumber;
             // Raises a band change with Band_None before reconnecting, so listeners drop the old band.
@@ -163,7 +163,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Classes {
             Info.Frequency = frequency;
         }
 
-        public void Disconnect(bool discRadio = true) {
+        public void Disconnect(bool disconnectRadio = true) {
             // Handlers are detached before Radio is cleared, so no further events reach this
             // instance.
             API.RadioAdded -= API_RadioAdded;
@@ -171,7 +171,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Classes {
                 Radio.PropertyChanged -= Radio_PropertyChanged;
                 Radio.SliceRemoved -= Radio_SliceRemoved;
                 Radio.SliceAdded -= Radio_SliceAdded;
-                if(discRadio && Radio.Connected) Radio.Disconnect();
+                if(disconnectRadio && Radio.Connected) Radio.Disconnect();
                 if(Slice != null) Slice.PropertyChanged -= Slice_PropertyChanged;
                 Radio = null;
             }

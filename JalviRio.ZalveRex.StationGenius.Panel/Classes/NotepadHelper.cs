@@ -19,7 +19,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Classes {
             process.WaitForInputIdle();
             if(!string.IsNullOrEmpty(title)) SetWindowText(process.MainWindowHandle, title);
             if(process != null && !string.IsNullOrEmpty(message)) {
-                var editControl = FindWindowEx(process.MainWindowHandle, (System.IntPtr) 0, "Edit", null);
+                var editControl = FindWindowEx(process.MainWindowHandle, System.IntPtr.Zero, "Edit", null);
                 // 0x000C is WM_SETTEXT. It replaces the Edit control's whole text with the
                 // message.
                 SendMessage(editControl, 0x000C, 0, message);

@@ -81,7 +81,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Classes
             // Each pass serves one client: wait for a connection, read a single line, then dispose
             // the pipe and loop to open a fresh server instance under the same name.
             using (var pipe = new NamedPipeServerStream("sgpipe"))
-            using (var r = MutexReader = new StreamReader(pipe))
+            using (MutexReader = new StreamReader(pipe))
             {
               pipe.WaitForConnection();
               string text = MutexReader.ReadLine();
@@ -130,7 +130,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Classes
         // created.
         if (dxpMain.Main != null)
         {
-          ((System.Windows.Forms.Control)dxpMain.Main).Focus();
+          dxpMain.Main.Focus();
         }
         else
         {
@@ -301,7 +301,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Classes
       MenuBandChange.DropDownItems.Add(item);
 
       item = new ToolStripMenuItem("Automatic - FlexRadio");
-      item.Image = global::JalviRio.ZalveRex.StationGenius.Panel.Properties.Resources.icon_flex;
+      item.Image = Resources.icon_flex;
       item.Enabled = true;
       // Unlike the other automatic sources, this item stays enabled without a device connection,
       // because it can also open the Flex setup dialog.
@@ -351,16 +351,15 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Classes
       item.Checked = Bands.Band_None == Program.Device.Status.Band;
       item.Click += (ss, ee) =>
       {
-        // Despite its name, confirm is true when the user declined, and in that case nothing
-        // changes.
-        bool confirm = false;
+        // When the user declines, nothing changes.
+        bool declined = false;
 
         // Confirmation is skipped only when the source is Flex and Flex is inactive, meaning
         // manual selection is already in effect.
         if (Program.Device.Status.BandSource != BandSource.Manual || (Program.Device.Status.BandSource == BandSource.Manual && Program.Flex.Active))
-          confirm = MessageBox.Show("Confirm switching to manual band selection?", "Band selection", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No;
+          declined = MessageBox.Show("Confirm switching to manual band selection?", "Band selection", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No;
 
-        if (!confirm)
+        if (!declined)
         {
           Program.Flex.Active = false;
           Program.Flex.Update();
@@ -380,24 +379,21 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Classes
       // wavelength down. A name with other letters would make int.Parse throw.
       bands = bands.OrderByDescending(it => int.Parse(it.Value.Replace('m', ' '))).ToList();
 
-      foreach (var it in bands)
+      foreach (var band in bands)
       {
-        // A copy is taken for the closure; in C# 4 a foreach variable is shared across iterations.
-        var band = it;
-
         item = new ToolStripMenuItem(band.Value);
         item.Tag = band.Key;
         item.Checked = band.Key == Program.Device.Status.Band;
         item.Click += (ss, ee) =>
         {
-          bool confirm = false;
+          bool declined = false;
 
           // Unlike the "None" item, a non-Flex source asks for confirmation only while the device
           // is connected.
           if ((Program.Device.State == ConnectionState.Connected && Program.Device.Status.BandSource != BandSource.Manual) || (Program.Device.Status.BandSource == BandSource.Manual && Program.Flex.Active))
-            confirm = MessageBox.Show("Confirm switching to manual band selection?", "Band selection", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No;
+            declined = MessageBox.Show("Confirm switching to manual band selection?", "Band selection", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No;
 
-          if (!confirm)
+          if (!declined)
           {
             Program.Flex.Active = false;
             Program.Flex.Update();
@@ -417,7 +413,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Classes
       // so the next request creates a new form.
       if (AboutForm != null)
       {
-        ((System.Windows.Forms.Control)AboutForm).Focus();
+        AboutForm.Focus();
         return;
       }
 
@@ -427,7 +423,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Classes
         AboutForm = null;
       };
 
-      ((System.Windows.Forms.Control)AboutForm).Show();
+      AboutForm.Show();
     }
 
     #endregion

@@ -46,7 +46,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
                 HotKeyManager.HotKeyPressed += hotKeyPressed = (ss, ee) =>
                 {
                     // get the keys
-                    Keys CmdKey = (Keys)ee.Key,
+                    Keys CmdKey = ee.Key,
                         CmdModifier = (Keys)(ee.Modifiers.HasFlag(KeyModifiers.Control) ? (int)Keys.Control : 0);
                     // Modifiers are rebuilt as Keys flags so they can be compared with CmdWinMod,
                     // which uses the Keys encoding rather than KeyModifiers.
@@ -120,8 +120,8 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
                 #region setup header
                 headerPanel.Padding = new Padding(ButtonMargin);
                 // DockStyle values run None=0, Top=1, Bottom=2, Left=3, Right=4, so Header 0..3
-                // maps to Top..Right; the "<= 2" checks elsewhere rely on this order to tell a
-                // horizontal header from a vertical one.
+                // maps to Top..Right; the "<= DockStyle.Bottom" checks elsewhere rely on this order
+                // to tell a horizontal header from a vertical one.
                 headerPanel.Dock = (DockStyle)(CurrentSet.Header + 1);
                 headerPanel.Height = headerPanel.Width = ButtonHeight;
                 headerLabel.Font = new Font(headerLabel.Font.FontFamily, (float)(12.0m * CurrentSet.Size), FontStyle.Bold);
@@ -185,8 +185,8 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
                                 var mod2 = ((Antennas[i].CmdWinMod & (int)Keys.Alt) == (int)Keys.Alt) ? KeyModifiers.Alt : 0;
                                 var mod3 = ((Antennas[i].CmdWinMod & (int)Keys.Shift) == (int)Keys.Shift) ? KeyModifiers.Shift : 0;
 
-                                // The returned id is kept on the antenna so FormClosing can
-                                // unregister it.
+                                // The returned id is kept on the antenna so Close can unregister
+                                // it.
                                 Antennas[i].CmdWinHotkey = HotKeyManager.RegisterHotKey((Keys)Antennas[i].CmdWinKey, mod1 | mod2 | mod3);
                             }
                         }
@@ -277,10 +277,10 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
                     // Vertical layout: with Size 1 and a top header, width is 145 + 5*2 + 2 = 157;
                     // the trailing 2 covers the single-pixel border of mainPanel.
                     Width = ButtonWidth +
-                        ((int)headerPanel.Dock <= 2 ?
+                        (headerPanel.Dock <= DockStyle.Bottom ?
                         ButtonMargin * 2 :
                         headerPanel.Width + ButtonMargin) + 2;
-                    Height = ((int)headerPanel.Dock <= 2 ?
+                    Height = (headerPanel.Dock <= DockStyle.Bottom ?
                         headerPanel.Height :
                         ButtonMargin) + antennaPanel.Controls.Count * (ButtonHeight + ButtonMargin) + 2;
                     break;
@@ -288,12 +288,12 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
                 case 1:
                     // Horizontal layout: one row of buttons plus the header height, or the width
                     // of one button when the header is docked to the side.
-                    Height = ((int)headerPanel.Dock <= 2 ?
+                    Height = (headerPanel.Dock <= DockStyle.Bottom ?
                         headerPanel.Height + ButtonHeight :
                         ButtonHeight + ButtonMargin) + 2 +
                             ButtonMargin;
                     Width = antennaPanel.Controls.Count * (ButtonWidth + ButtonMargin) +
-                        ((int)headerPanel.Dock <= 2 ? ButtonMargin : 0) + 2 + ((int)headerPanel.Dock > 2 ? ButtonWidth : 0);
+                        (headerPanel.Dock <= DockStyle.Bottom ? ButtonMargin : 0) + 2 + (headerPanel.Dock > DockStyle.Bottom ? ButtonWidth : 0);
                     break;
             }
         }

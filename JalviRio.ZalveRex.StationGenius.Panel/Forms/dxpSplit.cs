@@ -46,7 +46,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
         {
             ledItem item = (ledItem)sender;
             // Clearing the other LEDs keeps at most one of M, X and Y selected.
-            splitLedPanel.Controls.OfType<ledItem>().Where(it => it != item).ToList().ForEach(by => by.ClearSelection());
+            splitLedPanel.Controls.OfType<ledItem>().Where(it => it != item).ToList().ForEach(it => it.ClearSelection());
 
             // Reading by index relies on the controls staying in the order they were added: M, X,
             // Y.
