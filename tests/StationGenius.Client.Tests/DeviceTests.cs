@@ -148,7 +148,8 @@ namespace JalviRio.ZalveRex.StationGenius.Client.Tests
             SynchronizationContext.SetSynchronizationContext(context);
             var other = new Unit();
             other.Start(port);
-            Assert.True(SpinWait.SpinUntil(() => late.State == ConnectionState.Connected, 5000));
+            // The connect is raised on the retry thread; the loss comes after it has been seen.
+            Assert.True(SpinWait.SpinUntil(() => states.Count == 1, 5000));
             other.Stop();
             late.Update();
             Assert.Equal(ConnectionState.Disconnected, late.State);
