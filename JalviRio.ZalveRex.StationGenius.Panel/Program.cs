@@ -99,15 +99,15 @@ namespace JalviRio.ZalveRex.StationGenius.Panel
         {
             // The stored value must be a DWORD, or the cast throws. Any type other than TCP,
             // including a missing value, uses USB.
-            var tp = (ConnectionType)(int)Registry.GetValue("ConnType", 0);
+            var connectionType = (ConnectionType)(int)Registry.GetValue("ConnType", 0);
 
-            switch (tp)
+            switch (connectionType)
             {
                 case ConnectionType.TCP:
 
-                    var ip = (string)Registry.GetValue("ConnAddress", "");
-                    var prt = (int)Registry.GetValue("ConnPort", 0);
-                    Device = new Device(new TCPConnection(ip, prt));
+                    var address = (string)Registry.GetValue("ConnAddress", "");
+                    var port = (int)Registry.GetValue("ConnPort", 0);
+                    Device = new Device(new TCPConnection(address, port));
                     break;
 
                 default:
@@ -212,9 +212,9 @@ namespace JalviRio.ZalveRex.StationGenius.Panel
                         break;
 
                     case 1:
-                        foreach (var ff in Windows)
+                        foreach (var window in Windows)
                         {
-                            ff.UpdateStatus();
+                            window.UpdateStatus();
                         }
 
                         // Bars are refreshed and shown only while connected and the main window is
@@ -306,9 +306,9 @@ namespace JalviRio.ZalveRex.StationGenius.Panel
                 // current one is not sent again.
                 if (Flex.Active && Device.State == ConnectionState.Connected && Device.Status.BandSource == BandSource.Manual)
                 {
-                    var clBand = (Bands)ss;
-                    if (!Device.Status.Band.Equals(clBand))
-                        Device.ChangeBand(BandSource.Manual, clBand);
+                    var band = (Bands)ss;
+                    if (!Device.Status.Band.Equals(band))
+                        Device.ChangeBand(BandSource.Manual, band);
                 }
             };
         }
@@ -342,7 +342,7 @@ namespace JalviRio.ZalveRex.StationGenius.Panel
         {             
             if (Windows.Any())
             {
-                foreach (var fw in Windows) fw.Close();
+                foreach (var window in Windows) window.Close();
                 Windows.Clear();
             }
             
@@ -356,8 +356,8 @@ namespace JalviRio.ZalveRex.StationGenius.Panel
                     // Each group gets one window for its antennas. Each antenna with valid
                     // sub-antennas gets another window that lists only those. So 3 antennas, one
                     // with 2 valid sub-antennas, make 2 windows.
-                    foreach (var ss in fgroup.Antenna.Antennas.Where(it => it.Antennas.Any(itt => itt.IsValid)).Select(it=>new { Antenna = it, Antennas = it.Antennas.Where(itt=>itt.IsValid) }))
-                        CreateWindow(fset, fgroup, ss.Antennas, ss.Antenna);
+                    foreach (var sub in fgroup.Antenna.Antennas.Where(it => it.Antennas.Any(itt => itt.IsValid)).Select(it=>new { Antenna = it, Antennas = it.Antennas.Where(itt=>itt.IsValid) }))
+                        CreateWindow(fset, fgroup, sub.Antennas, sub.Antenna);
                 }
             }
         }

@@ -129,9 +129,9 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Classes {
             foreach (var it in Radio.SliceList) Radio_SliceAdded(it);
         }
 
-        void Radio_PropertyChanged(object sender, PropertyChangedEventArgs pp) {
+        void Radio_PropertyChanged(object sender, PropertyChangedEventArgs e) {
             // The tracked slice is released only when InUseIP becomes empty.
-            if(pp.PropertyName != "InUseIP" || Radio.InUseIP != "") return;
+            if(e.PropertyName != "InUseIP" || Radio.InUseIP != "") return;
             if(Slice == null) return;
             Slice.PropertyChanged -= Slice_PropertyChanged;
             Slice = null;
@@ -152,9 +152,9 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Classes {
 
         }
 
-        void Slice_PropertyChanged(object sender, PropertyChangedEventArgs pp) {
+        void Slice_PropertyChanged(object sender, PropertyChangedEventArgs e) {
             // RadioAck also re-reads Freq, not only Freq changes.
-            if(pp.PropertyName == "Freq" || pp.PropertyName == "RadioAck") { 
+            if(e.PropertyName == "Freq" || e.PropertyName == "RadioAck") { 
                 SetFrequency(Slice.Freq);
             }
         }

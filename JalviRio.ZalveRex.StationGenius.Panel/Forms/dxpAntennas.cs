@@ -47,11 +47,11 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
                 {
                     // get the keys
                     Keys CmdKey = ee.Key,
-                        CmdModifier = (Keys)(ee.Modifiers.HasFlag(KeyModifiers.Control) ? (int)Keys.Control : 0);
+                        CmdModifier = ee.Modifiers.HasFlag(KeyModifiers.Control) ? Keys.Control : Keys.None;
                     // Modifiers are rebuilt as Keys flags so they can be compared with CmdWinMod,
                     // which uses the Keys encoding rather than KeyModifiers.
-                    CmdModifier |= (Keys)(ee.Modifiers.HasFlag(KeyModifiers.Alt) ? (int)Keys.Alt : 0);
-                    CmdModifier |= (Keys)(ee.Modifiers.HasFlag(KeyModifiers.Shift) ? (int)Keys.Shift : 0);
+                    CmdModifier |= ee.Modifiers.HasFlag(KeyModifiers.Alt) ? Keys.Alt : Keys.None;
+                    CmdModifier |= ee.Modifiers.HasFlag(KeyModifiers.Shift) ? Keys.Shift : Keys.None;
 
                     // now find the matching antenna and execute command
                     if (Antennas != null)
@@ -181,13 +181,13 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
 
                             if (Antennas[i].CmdWinKey > 0)
                             {
-                                var mod1 = ((Antennas[i].CmdWinMod & (int)Keys.Control) == (int)Keys.Control) ? KeyModifiers.Control : 0;
-                                var mod2 = ((Antennas[i].CmdWinMod & (int)Keys.Alt) == (int)Keys.Alt) ? KeyModifiers.Alt : 0;
-                                var mod3 = ((Antennas[i].CmdWinMod & (int)Keys.Shift) == (int)Keys.Shift) ? KeyModifiers.Shift : 0;
+                                var control = ((Antennas[i].CmdWinMod & (int)Keys.Control) == (int)Keys.Control) ? KeyModifiers.Control : 0;
+                                var alt = ((Antennas[i].CmdWinMod & (int)Keys.Alt) == (int)Keys.Alt) ? KeyModifiers.Alt : 0;
+                                var shift = ((Antennas[i].CmdWinMod & (int)Keys.Shift) == (int)Keys.Shift) ? KeyModifiers.Shift : 0;
 
                                 // The returned id is kept on the antenna so Close can unregister
                                 // it.
-                                Antennas[i].CmdWinHotkey = HotKeyManager.RegisterHotKey((Keys)Antennas[i].CmdWinKey, mod1 | mod2 | mod3);
+                                Antennas[i].CmdWinHotkey = HotKeyManager.RegisterHotKey((Keys)Antennas[i].CmdWinKey, control | alt | shift);
                             }
                         }
                     }
@@ -353,7 +353,6 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
         {
             if (CurrentSet != null && CurrentSet.Orientation == 0 && (headerPanel.Dock == DockStyle.Left || headerPanel.Dock == DockStyle.Right))
             {
-                var rect = headerLabel.DisplayRectangle;
                 // Clears the label text so only the rotated string drawn here shows in a vertical
                 // header.
                 headerLabel.Text = "";
