@@ -89,11 +89,10 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
         internal void UpdatePreview(Set set, Group group, IEnumerable<Antenna> antennas, Antenna parentAntenna = null)
         {
             // merge new configuration with existing one
-            bool wantUpdateSet = !(CurrentSet == set);
             CurrentSet = set ?? CurrentSet;
 
-            // As with the set, the group flag is raised for another group, and for a null group (the
-            // antennas of a subgroup) once a group is set; the same group again only refreshes.
+            // The group flag is raised for another group, and for a null group (the antennas of a
+            // subgroup) once a group is set; the same group again only refreshes.
             bool wantUpdateGroup = !(CurrentGroup == group);
             if (group != null)
                 CurrentGroup = group;
@@ -155,12 +154,8 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
                 {
                     #region create missing antennas
                     // The old buttons are disposed, and the hotkeys registered for them released.
-                    foreach (var old in Buttons)
-                    {
-                        if (!IsPreview && old.Antenna.CmdWinHotkey > 0)
-                            HotKeyManager.UnregisterHotKey(old.Antenna.CmdWinHotkey);
-                        old.Dispose();
-                    }
+                    if (!IsPreview) ReleaseHotKeys(Buttons.Select(it => it.Antenna));
+                    foreach (var old in Buttons) old.Dispose();
                     antennaPanel.Controls.Clear();
                     for (int i = 0; i < Antennas.Count; i++)
                     {
@@ -255,14 +250,17 @@ namespace JalviRio.ZalveRex.StationGenius.Panel.Forms
             // Hotkeys and the hotkey handler are released here, where the close goes ahead, so a
             // window that stays open still answers its hotkeys, and one closed before it was ever
             // shown (which raises no FormClosing) lets them go too.
-            if (Antennas != null)
-            {
-                foreach (var a in Antennas.Where(it => it.CmdWinHotkey > 0))
-                    HotKeyManager.UnregisterHotKey(a.CmdWinHotkey);
-            }
+            if (Antennas != null) ReleaseHotKeys(Antennas);
             HotKeyManager.HotKeyPressed -= hotKeyPressed;
             base.Close();
         }
+
+        private static void ReleaseHotKeys(IEnumerable<Antenna> antennas)
+        {
+            foreach (var a in antennas.Where(it => it.CmdWinHotkey > 0))
+                HotKeyManager.UnregisterHotKey(a.CmdWinHotkey);
+        }
+
         private void dxpAntennas_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = !AllowClose;
